@@ -1,0 +1,47 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class SmokeCHSpawn : MonoBehaviour {
+	
+	public bool SpawnOn;
+	public Transform projectile;
+	
+	[System.NonSerialized]
+	public static bool SmokeCHDead=false;
+	
+	
+	// Use this for initialization
+	public virtual IEnumerator Start() {
+	    // The first instance spawns 1 s after start. Update may already have begun the 11 s cycle
+	    // by then.
+	    yield return new WaitForSeconds (1);
+        Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+        SmokeCHDead=false;
+        SpawnOn=false;
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+		
+		// A new instance spawns every 11 s for as long as iGUICode_Info.SetOn stays false.
+		if(!SpawnOn && !iGUICode_Info.SetOn){
+			SpawnOn=true;
+			StartCoroutine (SpawnOnF());
+		}
+		
+
+	}
+	
+	
+	////////////////// Coroutines ////////////////
+	public virtual IEnumerator SpawnOnF () {
+    Transform clone ;		
+		yield return new WaitForSeconds (11);
+
+        clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+        SpawnOn=false;
+	}	
+	
+	public virtual void Main () {}
+}

@@ -461,7 +461,7 @@ public class iGUICode_Gun : MonoBehaviour
 		{
 			DangerAlets.enabled = true;
 			int index = (int)(Time.time * DangerAletSecond);
-			index = index % frames.Length;
+			index = index % DangerAletImg.Length;
 			DangerAlets.image = DangerAletImg[index];
 		}
 		else

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GunSpawn01 : MonoBehaviour {
+	
+	public Transform projectile;
+	
+	[System.NonSerialized]
+	public static bool SmokeCHSpawn=false;
+	
+	
+	// Use this for initialization
+	public virtual void Start() {
+        SmokeCHSpawn=false;
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+		var OnCk=true;
+		
+		// iGUICode_Gun raises one request per spawn interval; each request spawns one smoker.
+		if(SmokeCHSpawn==OnCk){
+		SmokeCHSpawn=false;
+        Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+		}
+	}
+	
+	public virtual void Main () {}
+}

@@ -109,6 +109,7 @@ public static class Player {
 				TouchUp = true; Frame(); TouchUp = false;
 				break;
 			case "enter":
+				StartNew();
 				var entering = Tagged(Arg(1));
 				var trigger = Tagged(Arg(2));
 				foreach (var script in entering.scripts.ToArray()) Call(script, "OnTriggerEnter", trigger.collider);
@@ -136,6 +137,7 @@ public static class Player {
 	}
 
 	static void Tap(string name) {
+		StartNew();
 		if (!elements.TryGetValue(name, out var bound)) { Say("tap", "no element " + name + " on this screen"); return; }
 		if (!bound.element.shown || bound.element.passive) { Say("tap", name + " is not shown"); return; }
 		var handler = FindMethod(bound.owner.GetType(), name + "_Click", 1);
@@ -189,9 +191,8 @@ public static class Player {
 
 	public static void Frame() {
 		frame++;
-		var scripts = objects.Where(o => !o.destroyed).SelectMany(o => o.scripts).ToArray();
-		foreach (var script in scripts)
-			if (!script.started && !script.gameObject.destroyed) { script.started = true; Call(script, "Start"); }
+		StartNew();
+		var scripts = objects.Where(o => !o.destroyed).SelectMany(o => o.scripts).Where(s => s.started).ToArray();
 		foreach (var script in scripts) if (script.enabled && !script.gameObject.destroyed) Call(script, "FixedUpdate");
 		foreach (var script in scripts) if (script.enabled && !script.gameObject.destroyed) Call(script, "Update");
 		foreach (var routine in routines.ToArray()) {
@@ -207,6 +208,12 @@ public static class Player {
 		}
 		if (pendingLevel != null) { var level = pendingLevel; pendingLevel = null; LoadNow(level); }
 		GameTime += FrameSeconds * Time.timeScale;
+	}
+
+	/// <summary>Start, before a script's first Update or the first tap on its screen.</summary>
+	static void StartNew() {
+		foreach (var script in objects.Where(o => !o.destroyed).SelectMany(o => o.scripts).ToArray())
+			if (!script.started) { script.started = true; Call(script, "Start"); }
 	}
 
 	internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, string name) {

@@ -102,14 +102,14 @@ public static class Player {
 		try {
 			switch (words[0]) {
 			case "tap": Tap(Arg(1)); Frame(); break;
-			case "type": Type(Arg(1), string.Join(" ", words.Skip(2))); break;
+			case "type": Type(Arg(1), string.Join(" ", words.Skip(2))); Frame(); break;
 			case "aim": aimTag = words.Length > 1 ? Tagged(words[1]).tag : null; break;
 			case "touch":
 				aimTag = Tagged(Arg(1)).tag;
 				TouchUp = true; Frame(); TouchUp = false;
 				break;
 			case "enter":
-				StartNew();
+				Settle();
 				var entering = Tagged(Arg(1));
 				var trigger = Tagged(Arg(2));
 				foreach (var script in entering.scripts.ToArray()) Call(script, "OnTriggerEnter", trigger.collider);
@@ -137,7 +137,7 @@ public static class Player {
 	}
 
 	static void Tap(string name) {
-		StartNew();
+		Settle();
 		if (!elements.TryGetValue(name, out var bound)) { Say("tap", "no element " + name + " on this screen"); return; }
 		if (!bound.element.shown || bound.element.passive) { Say("tap", name + " is not shown"); return; }
 		var handler = FindMethod(bound.owner.GetType(), name + "_Click", 1);
@@ -147,6 +147,7 @@ public static class Player {
 
 	/// <summary>Types into a text or password field.</summary>
 	static void Type(string name, string text) {
+		Settle();
 		if (elements.TryGetValue(name, out var bound) && bound.element.shown && bound.element is iGUIPasswordField field) field.value = text;
 		else Say("type", "no field " + name + " shown on this screen");
 	}
@@ -165,6 +166,7 @@ public static class Player {
 	}
 
 	static void Show() {
+		StartNew();
 		Out.WriteLine("scene " + SceneName + ", time " + GameTime.ToString("0.00") + " s, timeScale " + Time.timeScale + ", volume " + AudioListener.volume);
 		foreach (var (name, (element, owner)) in elements) {
 			var line = "  " + name + " " + element.GetType().Name + (element.shown ? " shown" : " hidden");
@@ -210,7 +212,12 @@ public static class Player {
 		GameTime += FrameSeconds * Time.timeScale;
 	}
 
-	/// <summary>Start, before a script's first Update or the first tap on its screen.</summary>
+	/// <summary>A new screen runs its first frame before it takes a finger.</summary>
+	static void Settle() {
+		if (objects.Any(o => !o.destroyed && o.scripts.Any(s => !s.started))) Frame();
+	}
+
+	/// <summary>Start, before a script's first Update.</summary>
 	static void StartNew() {
 		foreach (var script in objects.Where(o => !o.destroyed).SelectMany(o => o.scripts).ToArray())
 			if (!script.started) { script.started = true; Call(script, "Start"); }

@@ -44,6 +44,31 @@ public sealed class Session : IDisposable {
 
 	public string Scene { get { return Player.SceneName; } }
 
+	/// <summary>Starts the player again on the same saved values, as a second run of the game.</summary>
+	public void Restart(string scene = null) {
+		Player.Boot(scene, file);
+		Player.Rng = new System.Random(7);
+	}
+
+	/// <summary>The line that `show` prints for a GUI element or for the first object with a tag.</summary>
+	public string Shown(string name) {
+		var lines = Run("show").Split('\n');
+		return lines.FirstOrDefault(l => l.StartsWith("  " + name + " ")) ?? lines.FirstOrDefault(l => l.StartsWith("  object " + name + " ")) ?? "";
+	}
+
+	/// <summary>How many objects with the tag the scene holds.</summary>
+	public int Count(string tag) {
+		return Run("show").Split('\n').Count(l => l.StartsWith("  object " + tag + " "));
+	}
+
+	/// <summary>Buys the Pro edition at the Buy screen, the store's paid answer set by the test itself.</summary>
+	public void BuyPro() {
+		Restart("Buy");
+		UnityGameObjectReceiver.PaymentStart = true;
+		Run("wait 5");
+		UnityGameObjectReceiver.PaymentStart = false;
+	}
+
 	public int Pref(string key) { return PlayerPrefs.GetInt(key); }
 
 	public void Dispose() {

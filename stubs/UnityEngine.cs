@@ -123,20 +123,36 @@ public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForev
 
 public class AnimationState {
 	public string name;
+	/// <summary>Default: the Animation's own wrap mode.</summary>
 	public WrapMode wrapMode;
 	public int layer;
 }
 
+/// <summary>
+/// Plays clips by name, one per layer. The clips are blank placeholders of one second: a clip
+/// that plays once ends after it, and the highest layer still playing is the one seen.
+/// </summary>
 public class Animation : Behaviour {
+	public const float ClipSeconds = 1;
 	public WrapMode wrapMode;
-	/// <summary>The clip last started; null once stopped.</summary>
-	public string playing;
 	readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+	readonly SortedDictionary<int, (AnimationState state, double start)> layers = new SortedDictionary<int, (AnimationState, double)>();
 
 	public AnimationState this[string name] {
 		get {
-			if (!states.TryGetValue(name, out var state)) states[name] = state = new AnimationState { name = name, wrapMode = wrapMode };
+			if (!states.TryGetValue(name, out var state)) states[name] = state = new AnimationState { name = name };
 			return state;
+		}
+	}
+
+	/// <summary>The clip seen now; null when none plays.</summary>
+	public string playing {
+		get {
+			foreach (var (state, start) in layers.Values.Reverse()) {
+				var mode = state.wrapMode == WrapMode.Default ? wrapMode : state.wrapMode;
+				if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever || Player.GameTime - start < ClipSeconds - 1e-6) return state.name;
+			}
+			return null;
 		}
 	}
 
@@ -144,13 +160,18 @@ public class Animation : Behaviour {
 	public bool Play() { return Play(gameObject.name); }
 
 	public bool Play(string animation) {
-		playing = this[animation].name;
+		var state = this[animation];
+		layers[state.layer] = (state, Player.GameTime);
 		return true;
 	}
 
-	public void CrossFade(string animation) { Play(animation); }
+	/// <summary>Starts the clip unless it already plays on its layer.</summary>
+	public void CrossFade(string animation) {
+		var state = this[animation];
+		if (!layers.TryGetValue(state.layer, out var current) || current.state != state) Play(animation);
+	}
 
-	public void Stop() { playing = null; }
+	public void Stop() { layers.Clear(); }
 }
 
 public class ParticleEmitter : Component {

@@ -62,11 +62,12 @@ public sealed class Session : IDisposable {
 	}
 
 	/// <summary>Buys the Pro edition at the Buy screen, the store's paid answer set by the test itself.</summary>
-	public void BuyPro() {
+	public string BuyPro() {
 		Restart("Buy");
 		UnityGameObjectReceiver.PaymentStart = true;
-		Run("wait 5");
+		var printed = Run("wait 5");
 		UnityGameObjectReceiver.PaymentStart = false;
+		return printed;
 	}
 
 	public int Pref(string key) { return PlayerPrefs.GetInt(key); }

@@ -68,7 +68,7 @@ public static class Player {
 		ResetStatics();
 		objects.Clear(); routines.Clear(); elements.Clear(); reported.Clear();
 		GameTime = 0; frame = 0; sceneCount = 0; Quitted = false; HeldKey = KeyCode.None; TouchUp = false;
-		pendingLevel = null; aimTag = null; lastLine = null; SceneName = "";
+		pendingLevel = null; startScene = null; aimTag = null; lastLine = null; SceneName = "";
 		PlayerPrefs.Open(prefsFile);
 		if (scene != null && !Scenes.Objects.ContainsKey(scene)) Say("scene", scene + " is not in the build");
 		else startScene = scene;
@@ -102,7 +102,7 @@ public static class Player {
 		try {
 			switch (words[0]) {
 			case "tap": Tap(Arg(1)); Frame(); break;
-			case "type": Type(Arg(1), string.Join(" ", words.Skip(2))); Frame(); break;
+			case "type": TypeInto(Arg(1), string.Join(" ", words.Skip(2))); Frame(); break;
 			case "aim": aimTag = words.Length > 1 ? Tagged(words[1]).tag : null; break;
 			case "touch":
 				aimTag = Tagged(Arg(1)).tag;
@@ -145,8 +145,8 @@ public static class Player {
 		Invoke(bound.owner, handler, name + "_Click", bound.element);
 	}
 
-	/// <summary>Types into a text or password field.</summary>
-	static void Type(string name, string text) {
+	/// <summary>Types into a password field.</summary>
+	static void TypeInto(string name, string text) {
 		Settle();
 		if (elements.TryGetValue(name, out var bound) && bound.element.shown && bound.element is iGUIPasswordField field) field.value = text;
 		else Say("type", "no field " + name + " shown on this screen");

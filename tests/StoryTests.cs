@@ -27,7 +27,9 @@ public class StoryTests {
 	[Fact]
 	public void GivingUpResetsTheQuitAndGoalsAndLeadsToGiveUp() {
 		using (var session = new Session("Fail", Session.Quitting(60, "TargetDay01=2"))) {
-			session.Run("wait 0.1", "touch SmokePan02", "wait 0.1");
+			var touched = session.Run("wait 0.1", "touch SmokePan02", "wait 0.1");
+			Assert.Contains("[sound] FailGiveSoundS", touched);
+			Assert.Contains("[sound] FailPanSoundS", touched);
 			Assert.Equal(0, session.Pref("SmokeStopStart"));
 			Assert.Equal(0, session.Pref("DayStickCount"));
 			Assert.Equal(0, Intro.SmokeStopStart);

@@ -350,6 +350,15 @@ public static class Player {
 				field.SetValue(script, array);
 			} else if (IsArt(type) && value == null) field.SetValue(script, Art(type, field.Name, prefab));
 		}
+		// A button that has a tap handler and no field is bound by the handler's name.
+		if (live)
+			foreach (var handler in script.GetType().GetMethods().Where(m => m.Name.EndsWith("_Click") && m.GetParameters().Length == 1)) {
+				var name = handler.Name.Substring(0, handler.Name.Length - "_Click".Length);
+				if (elements.ContainsKey(name)) continue;
+				var button = (iGUIElement)Activator.CreateInstance(handler.GetParameters()[0].ParameterType);
+				button.name = name;
+				elements[name] = (button, script);
+			}
 	}
 
 	static bool IsArt(Type type) {

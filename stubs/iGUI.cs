@@ -1,6 +1,7 @@
 // Stand-in for the screen-GUI add-on (namespaces iGUI and iTweeniGUI): only the members that src/
 // calls. Nothing is drawn: the player binds one element to each element field of a scene's
-// code-behind script, `show` prints them, and `tap NAME` calls the script's NAME_Click.
+// code-behind script (and to each tap handler without a field), `show` prints them, and
+// `tap NAME` calls the script's NAME_Click.
 using UnityEngine;
 
 namespace iTweeniGUI {

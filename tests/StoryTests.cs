@@ -133,6 +133,8 @@ public class StoryTests {
 				session.Run("tap Touch");
 				Assert.Equal(lite, session.Scene);
 				Assert.Contains("[scene] Buy", session.Run("wait 0.5"));
+				session.Restart(lite);
+				Assert.Contains("[scene] Buy", session.Run("tap BuyPro"));
 			}
 	}
 }

@@ -32,8 +32,6 @@ public static class Player {
 		public string name;
 		public long resumeFrame;
 		public double resumeAt;
-		public Coroutine handle = new Coroutine();
-		public Coroutine waitFor;
 	}
 
 	static readonly List<GameObject> objects = new List<GameObject>();
@@ -199,7 +197,7 @@ public static class Player {
 		foreach (var script in scripts) if (script.enabled && !script.gameObject.destroyed) Call(script, "Update");
 		foreach (var routine in routines.ToArray()) {
 			if (routine.owner.gameObject.destroyed) { routines.Remove(routine); continue; }
-			if (frame < routine.resumeFrame || GameTime + 1e-6 < routine.resumeAt || (routine.waitFor != null && !routine.waitFor.done)) continue;
+			if (frame < routine.resumeFrame || GameTime + 1e-6 < routine.resumeAt) continue;
 			if (!Advance(routine)) routines.Remove(routine);
 		}
 		foreach (var o in objects.Where(o => o.destroyed).ToArray()) Remove(o);
@@ -226,21 +224,19 @@ public static class Player {
 	internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, string name) {
 		var routine = new Routine { owner = owner, body = body, name = name };
 		if (Advance(routine)) routines.Add(routine);
-		return routine.handle;
+		return new Coroutine();
 	}
 
 	/// <summary>Runs the routine to its next yield; false once it has ended.</summary>
 	static bool Advance(Routine routine) {
 		try {
-			if (!routine.body.MoveNext()) { routine.handle.done = true; return false; }
+			if (!routine.body.MoveNext()) return false;
 		} catch (Exception ex) {
 			Report(routine.owner, routine.name, ex);
-			routine.handle.done = true;
 			return false;
 		}
 		routine.resumeFrame = frame + 1;
 		routine.resumeAt = routine.body.Current is WaitForSeconds wait ? GameTime + wait.seconds : 0;
-		routine.waitFor = routine.body.Current as Coroutine;
 		return true;
 	}
 
@@ -269,7 +265,6 @@ public static class Player {
 
 	/// <summary>Prints an exception once per scene, script and message, as the engine's console collapses repeats.</summary>
 	static void Report(MonoBehaviour script, string name, Exception ex) {
-		if (name == "coroutine") name = script.GetType().Name;
 		if (reported.Add(sceneCount + " " + script.GetType().Name + " " + name))
 			Say("error", script.GetType().Name + "." + name + ": " + ex.GetType().Name + ": " + ex.Message);
 	}

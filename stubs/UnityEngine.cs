@@ -54,7 +54,7 @@ public class GameObject : Object {
 public class Component : Object {
 	public GameObject gameObject;
 	public Transform transform { get { return gameObject.transform; } }
-	public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+	public string tag { get { return gameObject.tag; } }
 	public Renderer renderer { get { return gameObject.renderer; } }
 	public Animation animation { get { return gameObject.animation; } }
 	public AudioSource audio { get { return gameObject.audio; } }
@@ -70,7 +70,11 @@ public class Behaviour : Component {
 public class MonoBehaviour : Behaviour {
 	internal bool started;
 
-	public Coroutine StartCoroutine(IEnumerator routine) { return Player.StartCoroutine(this, routine, "coroutine"); }
+	public Coroutine StartCoroutine(IEnumerator routine) {
+		// An iterator's class is named after its method: "<Name>d__3".
+		var name = routine.GetType().Name;
+		return Player.StartCoroutine(this, routine, name.StartsWith("<") ? name.Substring(1, name.IndexOf('>') - 1) : name);
+	}
 
 	public static void print(object message) { Player.Print(message); }
 }
@@ -119,7 +123,7 @@ public static class AudioListener {
 	public static float volume = 1;
 }
 
-public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 
 public class AnimationState {
 	public string name;
@@ -150,7 +154,7 @@ public class Animation : Behaviour {
 		get {
 			foreach (var (state, start) in layers.Values.Reverse()) {
 				var mode = state.wrapMode == WrapMode.Default ? wrapMode : state.wrapMode;
-				if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever || Player.GameTime - start < ClipSeconds - 1e-6) return state.name;
+				if (mode == WrapMode.Loop || Player.GameTime - start < ClipSeconds - 1e-6) return state.name;
 			}
 			return null;
 		}
@@ -222,7 +226,7 @@ public static class Input {
 	public static bool GetMouseButtonUp(int button) { return button == 0 && Player.TouchUp; }
 }
 
-public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, Landscape = 3 }
+public enum ScreenOrientation { Portrait = 1, Landscape = 3 }
 
 public static class SleepTimeout {
 	public const int NeverSleep = -1;
@@ -248,7 +252,7 @@ public static class Time {
 	public static float deltaTime { get { return Player.FrameSeconds * timeScale; } }
 }
 
-public enum SystemLanguage { English = 10, Korean = 23, Unknown = 42 }
+public enum SystemLanguage { English = 10, Korean = 23 }
 
 public static class Application {
 	public static SystemLanguage systemLanguage {
@@ -330,9 +334,7 @@ public class WaitForSeconds : YieldInstruction {
 	public WaitForSeconds(float seconds) { this.seconds = seconds; }
 }
 
-public class Coroutine : YieldInstruction {
-	internal bool done;
-}
+public class Coroutine : YieldInstruction { }
 
 public class GUIContent {
 	public string text = "";
@@ -351,7 +353,6 @@ public struct Vector3 {
 	public float x, y, z;
 	public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-	public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 	public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 	public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 	public static Vector3 left { get { return new Vector3(-1, 0, 0); } }

@@ -15,6 +15,18 @@ public class StartTests {
 			Assert.Equal(1, Intro.BGStyle);
 			Assert.Equal(2, Intro.TargetDay02);
 			Assert.Contains("[sound] ButtonSoundS", later.Run("tap SetStart"));
+			Assert.False(Intro.LanguageKor);
+		}
+		var language = System.Globalization.CultureInfo.CurrentUICulture;
+		System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("ko-KR");
+		try {
+			using (var korean = new Session("Manual", "FirstStopSmoking=1")) {
+				Assert.True(Intro.LanguageKor);
+				korean.Run("wait 0.1");
+				Assert.Equal("Manual01ImgKor", iGUICode_manual.getInstance().Manual.image.name);
+			}
+		} finally {
+			System.Globalization.CultureInfo.CurrentUICulture = language;
 		}
 	}
 

@@ -341,7 +341,8 @@ public static class Player {
 				elements[field.Name] = (element, script);
 			} else if (type.IsArray && IsArt(type.GetElementType()) && (value == null || ((Array)value).Length == 0)) {
 				var array = Array.CreateInstance(type.GetElementType(), 16);
-				for (var i = 0; i < array.Length; i++) array.SetValue(Art(type.GetElementType(), field.Name + "[" + i + "]", prefab), i);
+				var shared = prefab != null ? Art(type.GetElementType(), field.Name, prefab) : null;
+				for (var i = 0; i < array.Length; i++) array.SetValue(shared ?? Art(type.GetElementType(), field.Name + "[" + i + "]", null), i);
 				field.SetValue(script, array);
 			} else if (IsArt(type) && value == null) field.SetValue(script, Art(type, field.Name, prefab));
 		}
@@ -387,9 +388,9 @@ public static class Player {
 		return original is Transform ? clone.transform : clone;
 	}
 
+	/// <summary>The scripts destroy whole objects only; they go at the end of the frame.</summary>
 	internal static void Destroy(Object obj) {
-		if (obj is GameObject o) o.destroyed = true;
-		else if (obj is MonoBehaviour script) { script.gameObject.scripts.Remove(script); Call(script, "OnDestroy"); }
+		((GameObject)obj).destroyed = true;
 	}
 
 	internal static void DontDestroyOnLoad(Object target) {

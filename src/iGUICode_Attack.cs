@@ -735,9 +735,7 @@ public class iGUICode_Attack : MonoBehaviour
 				}
 				else
 				{
-					// Unlike the other seven buttons, a wrong tap here also plays the hit flash.
 					HitBarNumDead = true;
-					Attack06Hit = true;
 				}
 			}
 			else

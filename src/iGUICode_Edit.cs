@@ -151,7 +151,7 @@ public class iGUICode_Edit : MonoBehaviour {
 		DayUp.scaleTo(new Vector2(1f,1f),0f, 0.1f,iTweeniGUI.EaseType.linear);
 		
 		// Day is capped by the saved day only when both year and month match the saved ones;
-		// otherwise 31 is the cap for every month, with no per-month length.
+		// otherwise by the length of the month being edited.
 		if(NStart_year == Start_year){
 			if(NStart_mon == Start_mon){
 				if(NStart_day < Start_day){
@@ -162,12 +162,12 @@ public class iGUICode_Edit : MonoBehaviour {
 
 					}
 				}
-			}else{if(NStart_day < 31){
+			}else{if(NStart_day < System.DateTime.DaysInMonth(NStart_year, NStart_mon)){
 					NStart_day++;
 
 				}
 			}
-		}else{if(NStart_day < 31){
+		}else{if(NStart_day < System.DateTime.DaysInMonth(NStart_year, NStart_mon)){
 				NStart_day++;
 
 			}
@@ -195,7 +195,7 @@ public class iGUICode_Edit : MonoBehaviour {
 		HourUp.scaleTo(new Vector2(1f,1f),0f, 0.1f,iTweeniGUI.EaseType.linear);
 
 		// Hour is capped by the saved hour only on the exact saved day; elsewhere the range runs
-		// up to 24.
+		// up to 23.
 		if(NStart_year == Start_year){
 			if(NStart_mon == Start_mon){
 				if(NStart_day == Start_day){
@@ -203,17 +203,17 @@ public class iGUICode_Edit : MonoBehaviour {
 						NStart_hour++;
 						
 					}
-				}else{if(NStart_hour < 24){
+				}else{if(NStart_hour < 23){
 						NStart_hour++;
 						
 					}
 				}
-			}else{if(NStart_hour < 24){
+			}else{if(NStart_hour < 23){
 					NStart_hour++;
 					
 				}
 			}
-		}else{if(NStart_hour < 24){
+		}else{if(NStart_hour < 23){
 				NStart_hour++;
 				
 			}
@@ -227,8 +227,8 @@ public class iGUICode_Edit : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		HourDown.scaleTo(new Vector2(1f,1f),0f, 0.1f,iTweeniGUI.EaseType.linear);
 		
-		// Hour cannot go below 1 here, although the saved start hour may be 0.
-		if(NStart_hour > 1){
+		// Hour cannot go below 0.
+		if(NStart_hour > 0){
 			NStart_hour--;
 			
 		}		

@@ -226,7 +226,7 @@ InfoBar01.value = counttime / 26280;
 }
 
 if (counttime <= 388800){
-InfoBar02.value = counttime / 388;
+InfoBar02.value = counttime / 3888;
 }
 
 if (counttime <= 129600){

@@ -59,9 +59,10 @@ public class AttackTests {
 			Assert.Equal(1, iGUICode_Attack.AttackNum);
 			Assert.Equal(26, Screen.HitBarNum);
 			session.Run("wait 0.3");
-			var wrong = Screen.HitButtobNum == 1 ? "Attack02" : "Attack01";
-			session.Run("tap " + wrong);
+			var wrong = Screen.HitButtobNum == 6 ? "Attack01" : "Attack06";
+			session.Run("tap " + wrong, "wait 0.02");
 			Assert.Equal(24, Screen.HitBarNum);
+			Assert.False(Screen.Attack06Hits.enabled);
 		}
 	}
 

@@ -61,6 +61,7 @@ public class ProTests {
 			Assert.Equal("13725", info.I_Money.label.text);
 			Assert.Equal("7day", info.T_Day.label.text);
 			Assert.Equal(44, info.TargetBar.value);
+			Assert.Equal(4440 / 3888, info.InfoBar02.value);
 			Assert.Equal(1, session.Count("SmokeCH"));
 			var shot = session.Run("enter SmokeCH ShotCollider", "wait 0.6");
 			Assert.Contains("[sound] ShotFireSoundS", shot);

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace StopSmoking.Tests {
@@ -86,6 +87,10 @@ public class StoryTests {
 			Assert.Equal(new[] { 3, 10 }, new[] { edit.NStart_mon, edit.NStart_day });
 			session.Run("tap YearDown", "tap MonUp", "tap HourUp", "wait 0.2");
 			Assert.Equal(new[] { 2025, 4, 1 }, new[] { edit.NStart_year, edit.NStart_mon, edit.NStart_hour });
+			session.Run(Enumerable.Repeat("tap DayUp", 25).Concat(Enumerable.Repeat("tap HourUp", 25)).Concat(new[] { "wait 0.2" }).ToArray());
+			Assert.Equal(new[] { 30, 23 }, new[] { edit.NStart_day, edit.NStart_hour });
+			session.Run(Enumerable.Repeat("tap HourDown", 25).Concat(new[] { "wait 0.2" }).ToArray());
+			Assert.Equal(0, edit.NStart_hour);
 			session.Run("tap Exit", "wait 0.7");
 			Assert.Equal("Setting", session.Scene);
 			Assert.Equal(2026, session.Pref("Start_year"));

@@ -39,6 +39,7 @@ public static class Player {
 	static readonly Dictionary<string, (iGUIElement element, MonoBehaviour owner)> elements = new Dictionary<string, (iGUIElement, MonoBehaviour)>();
 	static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 	static readonly HashSet<string> reported = new HashSet<string>();
+	static readonly List<(MonoBehaviour script, FieldInfo field, string tag)> links = new List<(MonoBehaviour, FieldInfo, string)>();
 	static readonly Dictionary<string, string> liteScenes = new Dictionary<string, string> { ["Shot"] = "_LiteShot", ["Gun"] = "_LiteGun" };
 	static List<(FieldInfo field, object value)> firstValues;
 	static long frame;
@@ -285,12 +286,19 @@ public static class Player {
 		var created = new List<MonoBehaviour>();
 		foreach (var spec in Scenes.Objects[name].Split('|')) Build(spec, created, true);
 		if (MainCamera == null) Build("MainCamera:", created, true);
+		foreach (var (script, field, tag) in links) {
+			var target = objects.First(o => o.tag == tag);
+			field.SetValue(script, field.FieldType == typeof(Transform) ? target.transform : target);
+		}
+		links.Clear();
 		if (Scenes.Containers.TryGetValue(name, out var containers))
 			foreach (var spec in containers.Split('|')) {
 				var parts = spec.Split(':');
 				var container = elements[parts[0].Trim()].element;
 				foreach (var child in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries)) elements[child].element.container = container;
 			}
+		if (Scenes.Hidden.TryGetValue(name, out var hidden))
+			foreach (var child in hidden.Split(' ')) elements[child].element.enabled = false;
 		Say("scene", name);
 		foreach (var script in created) { Call(script, "Awake"); Call(script, "Main"); }
 	}
@@ -325,8 +333,8 @@ public static class Player {
 
 	/// <summary>
 	/// Fills what a scene file would hold: "" for strings, a blank placeholder named after the
-	/// field for empty art, 16 of them for an empty array, the prefabs that the table names, and
-	/// one GUI element per element field.
+	/// field for empty art, 16 of them for an empty array, the prefabs and the bound objects that
+	/// the table names, and one GUI element per element field.
 	/// </summary>
 	static void Inspect(MonoBehaviour script, Dictionary<string, string> prefabs, bool live) {
 		foreach (var field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
@@ -344,7 +352,8 @@ public static class Player {
 				var shared = prefab != null ? Art(type.GetElementType(), field.Name, prefab) : null;
 				for (var i = 0; i < array.Length; i++) array.SetValue(shared ?? Art(type.GetElementType(), field.Name + "[" + i + "]", null), i);
 				field.SetValue(script, array);
-			} else if (IsArt(type) && value == null) field.SetValue(script, Art(type, field.Name, prefab));
+			} else if (IsArt(type) && value == null && live && prefab != null && !prefab.Contains(':')) links.Add((script, field, prefab.Trim()));
+			else if (IsArt(type) && value == null) field.SetValue(script, Art(type, field.Name, prefab));
 		}
 		// A button that has a tap handler and no field is bound by the handler's name.
 		if (live)

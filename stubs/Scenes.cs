@@ -1,6 +1,7 @@
 // The scene table of the stand-in player: scene files are not written, so each scene the build
 // holds is listed here with its objects (tag: scripts, then [field = tag: scripts] for each prefab
-// field) and, for the GUI, the elements that each container holds.
+// field, or [field = tag] for a field bound to another object of the scene), for the GUI the
+// elements that each container holds, and the elements that the scene keeps hidden at load.
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -14,8 +15,8 @@ static class Scenes {
 		["Manual"] = "Manual: iGUICode_manual",
 		["Setting"] = "GUI: iGUICode_Setting | SetCamera: SetCamera | Women: SetCH WomenDamageMCommon | Gun: SetGun"
 			+ " | Stick: SetSticks SetSmokeStick | StickSmoke: SetStickSmok | CHStickSmoke: SetCHStickSmok"
-			+ " | SmokeCH: SmokeSetCH SmokeCHMaterial | SmokeCHSmoke: SmokeCHSetSmoke SmokeOnOff | SmokeCHSpawn: _SmokeCHSpawn",
-		["Game"] = "GUI: iGUICode_Game | Women: _Women | MainCamera: _Camera | Ground: _Ground | Sign: _LangugeMaterial"
+			+ " | SmokeCH: SmokeSetCH SmokeCHMaterial | SmokeCHSmoke: SmokeCHSetSmoke | Smoke: SmokeOnOff | SmokeCHSpawn: _SmokeCHSpawn",
+		["Game"] = "GUI: iGUICode_Game | Women: _Women [ResetTarget = MainCamera] | MainCamera: _Camera | Ground: _Ground | Sign: _LangugeMaterial"
 			+ " | Can: Can | Smoke: SmokeOnOff | SpawnL: SpawnL [SpawnBu = Bul: _Bul] | SpawnR: SpawnR [SpawnBu = Bul: _Bul]"
 			+ " | SpawnGround: SpawnGround [SpawnBu = Bul: _Bul]",
 		["Shot"] = "GUI: iGUICode_Info | ShotCamera: ShotCamera | ShotSound: ShotSound | ShotCollider:"
@@ -46,7 +47,7 @@ static class Scenes {
 			+ " | Info: InfoText01 InfoText02 InfoText03 StarStop | Starts: SYear SMonth SDay SHour StartInfo StopEdit"
 			+ " | MainButton: RunModeB ShotModeB MainButtonPan | GameButton: HitGameB ShotGameB GameButtonPan",
 		["Game"] = ExitDialog + " | Clock: ClockPan C_Year C_Mon C_Day C_Hour C_Min C_Sec",
-		["Shot"] = ExitDialog + " | Info: I_Day I_Hour I_Min I_Sec I_Stick I_Money T_Day TargetBar InfoPan | InfoGuide: Infomation",
+		["Shot"] = ExitDialog + " | Info: I_Day I_Hour I_Min I_Sec I_Stick I_Money T_Day TargetBar InfoPan InfoBar01 InfoBar02 InfoBar03 | InfoGuide: Infomation",
 		["Attack"] = ExitDialog + " | Results: ResultPan HitScore HitHighScore | HitUI: HitBar HitCount"
 			+ " | AttackTouch: Attack01 Attack02 Attack03 Attack04 Attack05 Attack06 Attack07 Attack08 AttackClean",
 		["Gun"] = ExitDialog + " | MainButton: ShotButton ReLoadButton | GunResult: ResultImg ResultScore ResultHigh SetButton2 GameAgain",
@@ -55,6 +56,13 @@ static class Scenes {
 		["GiveUp"] = ExitDialog,
 		["Develop"] = "LoginPan: Pass LoginButton | DevPan: Mark01 Mark02 Mark05 Mark06 Mark07 Mark08 Day Month Year"
 			+ " ADD1Day ADD1Month ADD1Year Maner1Day Maner1Month Maner1Year Reset Exit",
+	};
+
+	public static readonly Dictionary<string, string> Hidden = new Dictionary<string, string> {
+		["Setting"] = "Set Starts Po",
+		["Attack"] = "Manual",
+		["Gun"] = "Manual Manual2",
+		["GiveUp"] = "Talk SetButton",
 	};
 }
 

@@ -52,6 +52,8 @@ public class GameTests {
 			Assert.Contains("clip=UI03", session.Shown("Women"));
 			Assert.Equal(2, _Women.InfoNum);
 			session.Run("wait 0.5");
+			string Z(string tag) { return session.Shown(tag).Split(", ")[2].Split(')')[0]; }
+			Assert.Equal(Z("MainCamera"), Z("Women"));
 			Assert.Contains("[scene] Buy", session.Run("tap Banner", "wait 0.1"));
 		}
 	}
@@ -85,10 +87,12 @@ public class GameTests {
 			Assert.Contains("renderer on", session.Shown("Stick"));
 			Assert.Contains("renderer off", session.Shown("Gun"));
 			Assert.Contains("emit=off", session.Shown("SmokeCHSmoke"));
+			Assert.Contains("emit=off", session.Shown("Smoke"));
 			Assert.Contains("particles=on", session.Shown("StickSmoke"));
 			Assert.Contains("particles=off", session.Shown("CHStickSmoke"));
 			session.Run("wait 5.1");
 			Assert.Contains("texture=SmokeCHImg2", session.Shown("SmokeCH"));
+			Assert.Contains("emit=on", session.Shown("SmokeCHSmoke"));
 		}
 		using (var session = new Session("Game", Session.Quitting(60, "FirstRunMode=1", "CheckSet03=1"))) {
 			session.Run("wait 2");

@@ -78,6 +78,7 @@ public class ProTests {
 			Assert.Equal(1, session.Count("Skull"));
 			Assert.Equal(0, session.Count("SmokeCH"));
 			Assert.True(info.InfoGuide.shown);
+			Assert.False(info.InfoBar02.shown);
 			session.Run("wait 2", "tap InfoButton", "wait 1.1");
 			Assert.Equal(1, session.Count("Women"));
 			Assert.Equal(0, session.Count("Skull"));

@@ -8,6 +8,9 @@ public class SettingTests {
 	/// <summary>First set-up on a new player, up to the keypad of the first field.</summary>
 	static Session SetUp() {
 		var session = new Session(null, "FirstStopSmoking=1", "FirstSetting2=1");
+		var early = session.Run("tap Tex01", "tap StopEdit");
+		Assert.Contains("Tex01 is not shown", early);
+		Assert.Contains("StopEdit is not shown", early);
 		session.Run("tap SetStart", "wait 1", "tap Tex01");
 		return session;
 	}

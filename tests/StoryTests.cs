@@ -66,6 +66,7 @@ public class StoryTests {
 	public void GiveUpPlaysItsTalkThenSetButtonReturns() {
 		using (var session = new Session("GiveUp", "FirstStopSmoking=1", "WomenDamage=1")) {
 			Assert.Contains("texture=WomenTexture02", session.Shown("Women"));
+			Assert.Contains("SetButton is not shown", session.Run("tap SetButton"));
 			session.Run("wait 6.2");
 			Assert.Equal("TalkImg02Eng", iGUICode_GiveUp.getInstance().Talk.image.name);
 			session.Run("wait 10");

@@ -13,8 +13,8 @@ public class SmokeCHSpawn : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual IEnumerator Start() {
-	    // The first instance spawns 1 s after start. Update may already have begun the 11 s cycle
-	    // by then.
+	    // The first instance spawns 1 s after start; SpawnOn holds Update's 11 s cycle back until then.
+	    SpawnOn=true;
 	    yield return new WaitForSeconds (1);
         Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
         SmokeCHDead=false;

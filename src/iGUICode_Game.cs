@@ -227,46 +227,45 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		SmokeMoneyCount = (SmokeStickCount * SmokeMoneyT);
 		UnityEngine.MonoBehaviour.print((System.Object) (SmokeMoneyCount));
 		// Goal bands are in minutes, matching 3, 7, 15, 30, 180, 365 and 1825 days. Each divisor
-		// is the band's length divided by 100, so TargetBarDay counts up to 100 across its band.
-		// For example, 2160 minutes / 43.2 = 50 in the 3-day band. The bounds are strict, so a
-		// value exactly equal to a boundary, such as 4320, matches no branch and keeps the
-		// previous frame's values.
+		// is the goal's minutes divided by 100, so TargetBarDay counts up to 100 across its band.
+		// For example, 2160 minutes / 43.2 = 50 in the 3-day band. A value equal to a goal, such
+		// as 4320, starts the next band.
 		if (SmokeDayMinute < 4320) {
 			TargetBarDay = ((int) (SmokeDayMinute / 43.2f)); 
 			TargetNum = 1; 
 			TargetString = "3";
 		}
-		else if (SmokeDayMinute > 4320 && SmokeDayMinute < 10080) {
+		else if (SmokeDayMinute >= 4320 && SmokeDayMinute < 10080) {
 			TargetBarDay = ((int) (SmokeDayMinute / 100.8f)); 
 			TargetNum = 2; 
 			TargetString = "7";
 		}
-		else if (SmokeDayMinute > 10080 && SmokeDayMinute < 21600) {
-			TargetBarDay = (SmokeDayMinute / 246); 
+		else if (SmokeDayMinute >= 10080 && SmokeDayMinute < 21600) {
+			TargetBarDay = (SmokeDayMinute / 216); 
 			TargetNum = 3; 
 			TargetString = "15";
 		}
-		else if (SmokeDayMinute > 21600 && SmokeDayMinute < 43200) {
+		else if (SmokeDayMinute >= 21600 && SmokeDayMinute < 43200) {
 			TargetBarDay = (SmokeDayMinute / 432); 
 			TargetNum = 4; 
 			TargetString = "30";
 		}
-		else if (SmokeDayMinute > 43200 && SmokeDayMinute < 259200) {
+		else if (SmokeDayMinute >= 43200 && SmokeDayMinute < 259200) {
 			TargetBarDay = (SmokeDayMinute / 2592); 
 			TargetNum = 5; 
 			TargetString = "180";
 		}
-		else if (SmokeDayMinute > 259200 && SmokeDayMinute < 525600) {
+		else if (SmokeDayMinute >= 259200 && SmokeDayMinute < 525600) {
 			TargetBarDay = (SmokeDayMinute / 5256); 
 			TargetNum = 6; 
 			TargetString = "365";
 		}
-		else if (SmokeDayMinute > 525600 && SmokeDayMinute < 2628000) {
+		else if (SmokeDayMinute >= 525600 && SmokeDayMinute < 2628000) {
 			TargetBarDay = (SmokeDayMinute / 26280); 
 			TargetNum = 7; 
 			TargetString = "1825";
 		}
-		else if (SmokeDayMinute > 2628000) {
+		else if (SmokeDayMinute >= 2628000) {
 			TargetBarDay = (SmokeDayMinute / 131400); 
 			TargetNum = 8; 
 			TargetString = "10200";

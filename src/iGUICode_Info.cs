@@ -192,27 +192,27 @@ if (counttime < 4320){
 TargetBarDays = (int)(counttime / 43.2f);
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "3day";
-}else if (counttime > 4320 && counttime < 10080){
+}else if (counttime >= 4320 && counttime < 10080){
 TargetBarDays = (int)(counttime / 100.8f);
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "7day";
-}else if (counttime > 10080 && counttime < 21600){
-TargetBarDays = counttime / 246;
+}else if (counttime >= 10080 && counttime < 21600){
+TargetBarDays = counttime / 216;
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "15day";
-}else if (counttime > 21600 && counttime < 43200){
+}else if (counttime >= 21600 && counttime < 43200){
 TargetBarDays = counttime / 432;
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "1month";
-}else if (counttime > 43200 && counttime < 259200){
+}else if (counttime >= 43200 && counttime < 259200){
 TargetBarDays = counttime / 2592;
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "6month";
-}else if (counttime > 259200 && counttime < 525600){
+}else if (counttime >= 259200 && counttime < 525600){
 TargetBarDays = counttime / 5256;
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "1year";
-}else if (counttime > 525600 && counttime < 2628000){
+}else if (counttime >= 525600 && counttime < 2628000){
 TargetBarDays = counttime / 26280;
 TargetBar.value = TargetBarDays;
 T_Day.label.text = "5year";

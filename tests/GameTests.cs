@@ -26,7 +26,7 @@ public class GameTests {
 	public void GoalBandsFollowTheMinutesSinceQuitting() {
 		int[] minutes = { 2160, 20000, 30000, 100000, 300000, 600000, 3000000 };
 		string[] goals = { "3", "15", "30", "180", "365", "1825", "10200" };
-		int[] bars = { 50, 81, 69, 38, 57, 22, 22 };
+		int[] bars = { 50, 92, 69, 38, 57, 22, 22 };
 		for (var i = 0; i < minutes.Length; i++)
 			using (var session = new Session("Game", Session.Quitting(minutes[i], "FirstRunMode=1"))) {
 				session.Run("wait 0.1");

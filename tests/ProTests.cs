@@ -70,7 +70,7 @@ public class ProTests {
 			session.Run("wait 4");
 			Assert.Equal(0, session.Count("SmokeCH"));
 			session.Run("wait 6");
-			Assert.Equal(2, session.Count("SmokeCH"));
+			Assert.Equal(1, session.Count("SmokeCH"));
 			session.Run("tap InfoButton", "wait 0.5");
 			Assert.Contains("clip=ShotCam01", session.Shown("ShotCamera"));
 			session.Run("wait 0.6");
@@ -83,6 +83,17 @@ public class ProTests {
 			Assert.Equal(1, session.Count("Women"));
 			Assert.Equal(0, session.Count("Skull"));
 			Assert.Contains("[scene] Setting", session.Run("tap SetButton", "wait 0.6"));
+		}
+	}
+
+	[Fact]
+	public void ShotGoalBarCountsToTheFifteenDayGoal() {
+		using (var session = new Session(null, Session.Quitting(20000, "FirstShotMode=1"))) {
+			session.BuyPro();
+			session.Restart("Shot");
+			session.Run("wait 0.1");
+			Assert.Equal("15day", iGUICode_Info.getInstance().T_Day.label.text);
+			Assert.Equal(92, iGUICode_Info.getInstance().TargetBar.value);
 		}
 	}
 

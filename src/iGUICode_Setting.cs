@@ -406,8 +406,8 @@ public void Update () {
 			InputItem02.passive = true;
 			Tex03.image = TexImg02;
 			InputItem03.enabled = true;
-			// Confirm and Resets only appear once the price field is non-empty, matching the
-			// guards in their click handlers.
+			// Confirm and Resets only appear once the price field is non-empty; Confirm's handler
+			// also waits for a digit.
 			if(InputItemNum03.Length >= 1) {Confirm.enabled = true; ConfilmOn = true; Resets.enabled = true; }
 		}
 		
@@ -737,9 +737,9 @@ public void Tex03_Click(iGUIImage caller){
 
 /// 최종세팅값
 public IEnumerator Confirm_Click(iGUIImage caller){
-		// Confirm requires step 3 and a non-empty price. Both counts are non-empty by then because
-		// the earlier steps required it.
-		if(TexNum == 3 && InputItemNum03.Length >= 1) {
+		// Confirm requires step 3 and a price that is more than a lone point. Both counts are
+		// non-empty by then because the earlier steps required it.
+		if(TexNum == 3 && InputItemNum03.Length >= 1 && InputItemNum03 != ".") {
 			NumJum.enabled = false;
 			Intro.ButtonSoundOn = true;
 			GuidePo = false;
@@ -753,11 +753,11 @@ public IEnumerator Confirm_Click(iGUIImage caller){
 			Key.enabled = false;
 			SetStarts = 0; //셋팅창 닫기
 			
-			// Parsed before the first wait, so a malformed entry throws here, and nothing after it
-			// runs or gets saved.
+			// Parsed before the first wait. The keypad gives the counts digits only and the price
+			// one point at most, so each entry parses.
 			int DayStickCount = int.Parse(InputItemNum01);
 			int PackStickCount = int.Parse(InputItemNum02);
-			float PackPrice = float.Parse(InputItemNum03);
+			float PackPrice = float.Parse(InputItemNum03, System.Globalization.CultureInfo.InvariantCulture);
 				
 			yield return new WaitForSeconds(0.5f);
 	    	PlayerPrefs.SetInt("DayStickCount", DayStickCount);
@@ -776,8 +776,8 @@ public IEnumerator Confirm_Click(iGUIImage caller){
 		}
 }
 public void Resets_Click(iGUIImage caller){
-		// Same guard as Confirm. Discards all three entries and restarts the form at step 0
-		// without saving anything.
+		// Confirm's guard, less its lone-point test. Discards all three entries and restarts the
+		// form at step 0 without saving anything.
 		if(TexNum == 3 && InputItemNum03.Length >= 1) {
 			NumJum.enabled = false;
 			Intro.ButtonSoundOn = true;
@@ -996,7 +996,7 @@ public IEnumerator NumJum_Click(iGUIImage caller){
   Intro.ButtonSoundOn3 = true;
   if(InputItemNum == 1 && Input01Stop == false) InputItemNum01 = InputItemNum01 + ".";
   else if(InputItemNum == 2 && Input02Stop == false) InputItemNum02 = InputItemNum02 + ".";
-  else if (InputItemNum == 3 && Input03Stop == false) InputItemNum03= InputItemNum03 + ".";  
+  else if (InputItemNum == 3 && Input03Stop == false && !InputItemNum03.Contains(".")) InputItemNum03= InputItemNum03 + ".";  
   NumJum.scaleTo(new Vector2(0.8f, 0.8f), 0f, 0.1f, iTweeniGUI.EaseType.linear);
   yield return new WaitForSeconds(0.1f);
   NumJum.scaleTo(new Vector2(1, 1), 0f, 0.1f, iTweeniGUI.EaseType.linear);

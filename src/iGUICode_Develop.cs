@@ -170,13 +170,13 @@ public class iGUICode_Develop : MonoBehaviour {
 	
 	public void ADD1Day_Click(iGUIButton caller)
 	{
-		if(	Intro.Start_day < Clock_day )
+		if(	Intro.Start_day < Clock_day || (Intro.Start_year * 12 + Intro.Start_mon < Clock_year * 12 + Clock_month && Intro.Start_day < 31) )
 		Intro.Start_day = Intro.Start_day + 1;
 	}
 	
 	public void ADD1Month_Click(iGUIButton caller)
 	{
-		if(	Intro.Start_mon < Clock_month ) 
+		if(	Intro.Start_mon < Clock_month || (Intro.Start_year < Clock_year && Intro.Start_mon < 12) ) 
 		Intro.Start_mon = Intro.Start_mon + 1;
 		
 	}

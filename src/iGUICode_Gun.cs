@@ -306,7 +306,7 @@ public class iGUICode_Gun : MonoBehaviour
 		else if (HitCountNum >= 7301 && HitCountNum <= 7600)
 		{
 			GunAletSound.lo = false;
-			DangerAlet = true;
+			DangerAlet = false;
 			GunSpawnTime = 1.5f;
 		}
 		else if (HitCountNum >= 7601)

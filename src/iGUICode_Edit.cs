@@ -245,6 +245,9 @@ public class iGUICode_Edit : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		OKExit.scaleTo(new Vector2(1f,1f),0f, 0.1f,iTweeniGUI.EaseType.linear);
 
+		// A month or year change can leave a day that the month lacks, such as 31 September; its
+		// last day is saved instead.
+		NStart_day = System.Math.Min(NStart_day, System.DateTime.DaysInMonth(NStart_year, NStart_mon));
 		PlayerPrefs.SetInt("Start_year",NStart_year);
 		PlayerPrefs.SetInt("Start_mon",NStart_mon);
 		PlayerPrefs.SetInt("Start_day",NStart_day);

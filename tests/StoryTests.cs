@@ -101,6 +101,9 @@ public class StoryTests {
 			Assert.Equal(2025, session.Pref("Start_year"));
 			Assert.Equal(9, session.Pref("Start_day"));
 			Assert.Equal(2025, Intro.Start_year);
+			session.Restart("Edit");
+			session.Run(new[] { "tap YearDown" }.Concat(Enumerable.Repeat("tap DayUp", 22)).Concat(new[] { "tap MonDown", "wait 0.2", "tap OKExit", "wait 0.7" }).ToArray());
+			Assert.Equal(new[] { 2024, 2, 29 }, new[] { session.Pref("Start_year"), session.Pref("Start_mon"), session.Pref("Start_day") });
 		}
 	}
 

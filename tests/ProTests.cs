@@ -42,8 +42,8 @@ public class ProTests {
 		}
 	}
 
-	static Session Pro(string scene, params string[] prefs) {
-		var session = new Session(null, Session.Quitting(4440, prefs));
+	static Session Pro(string scene, double minutesAgo, params string[] prefs) {
+		var session = new Session(null, Session.Quitting(minutesAgo, prefs));
 		session.BuyPro();
 		session.Restart(scene);
 		return session;
@@ -51,7 +51,7 @@ public class ProTests {
 
 	[Fact]
 	public void ShotCountsShootsSmokersAndSwapsWomanAndSkull() {
-		using (var session = Pro("Shot")) {
+		using (var session = Pro("Shot", 4440)) {
 			var info = iGUICode_Info.getInstance();
 			session.Run("wait 3.1");
 			Assert.True(info.Manual.shown);
@@ -88,18 +88,17 @@ public class ProTests {
 
 	[Fact]
 	public void ShotGoalBarCountsToTheFifteenDayGoal() {
-		using (var session = new Session(null, Session.Quitting(20000, "FirstShotMode=1"))) {
-			session.BuyPro();
-			session.Restart("Shot");
+		using (var session = Pro("Shot", 20000, "FirstShotMode=1")) {
+			var info = iGUICode_Info.getInstance();
 			session.Run("wait 0.1");
-			Assert.Equal("15day", iGUICode_Info.getInstance().T_Day.label.text);
-			Assert.Equal(92, iGUICode_Info.getInstance().TargetBar.value);
+			Assert.Equal("15day", info.T_Day.label.text);
+			Assert.Equal(92, info.TargetBar.value);
 		}
 	}
 
 	[Fact]
 	public void GunShootsReloadsLosesLivesAndSavesTheHighScore() {
-		using (var session = Pro("Gun")) {
+		using (var session = Pro("Gun", 4440)) {
 			var gun = iGUICode_Gun.getInstance();
 			session.Run("wait 2.1", "tap Manual", "wait 0.6");
 			Assert.True(gun.Manual2.shown);
@@ -138,7 +137,7 @@ public class ProTests {
 	public void GunLevelBandsSetTheSpawnRateAndTheAlert() {
 		int[] hits = { 100, 150, 300, 450, 700, 1000, 1300, 1600, 2000, 2500, 2800, 3200, 3800, 4500, 5200, 6000, 7400, 8000 };
 		float[] spawn = { 5, 1, 3, 1, 2.5f, 0.8f, 2.5f, 0.7f, 2, 0.6f, 1.5f, 0.5f, 1.5f, 0.4f, 1.5f, 0.4f, 1.5f, 0.3f };
-		using (var session = Pro("Gun", "FirstShotGame=1")) {
+		using (var session = Pro("Gun", 4440, "FirstShotGame=1")) {
 			var gun = iGUICode_Gun.getInstance();
 			session.Run("wait 0.1");
 			gun.DangerAletImg = new UnityEngine.Texture2D[] { new UnityEngine.Texture2D { name = "alert" } };

@@ -122,17 +122,16 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 	}
 
 	public virtual System.Collections.IEnumerator Start() {
-		System.Boolean trueValue = true; 
-		((iGUI.iGUIElement)(this.ExitCollect)).enabled = false; 
-		((iGUI.iGUIElement)(this.Banner)).enabled = false; 
-		((iGUI.iGUIElement)(this.Manual)).enabled = false; 
-		((iGUI.iGUIElement)(this.InfoButton)).enabled = false; 
-		((iGUI.iGUIElement)(this.SetButton)).enabled = false; 
-		((iGUI.iGUIElement)(this.PopUP)).enabled = false; 
-		((iGUI.iGUIElement)(this.BuyButton)).enabled = false;
+		this.ExitCollect.enabled = false; 
+		this.Banner.enabled = false; 
+		this.Manual.enabled = false; 
+		this.InfoButton.enabled = false; 
+		this.SetButton.enabled = false; 
+		this.PopUP.enabled = false; 
+		this.BuyButton.enabled = false;
 		// Chooses the image for every localized element at once. The exit panel's Korean image is
 		// the field without a suffix.
-		if (Intro.LanguageKor == trueValue) {
+		if (Intro.LanguageKor) {
 			this.ClockPan.image = this.ClockPanImgKor;
 			this.Manual.image = this.ManualKor;
 			this.ExitPan.image = this.ExitPanImg;
@@ -152,8 +151,8 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep; 
 		System.Int32 checkSet02 = UnityEngine.PlayerPrefs.GetInt("CheckSet02"); 
 		// A stored value of 0, which is also the default when the key is unset, shows the clock.
-		if (checkSet02 == 0) ((iGUI.iGUIElement)(this.Clock)).enabled = true; 
-		else ((iGUI.iGUIElement)(this.Clock)).enabled = false; 
+		if (checkSet02 == 0) this.Clock.enabled = true; 
+		else this.Clock.enabled = false; 
 		UnityEngine.Screen.SetResolution(800, 480, true); 
 		this.InfoButtonOn = false; 
 		this.SmokeSticks = UnityEngine.PlayerPrefs.GetInt("DayStickCount"); 
@@ -167,17 +166,17 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		this.StartSecond = Intro.Start_sec;
 		// The buttons and banner appear only after this delay. InfoButtonOn stays false until
 		// then, so info clicks are ignored.
-		yield return new UnityEngine.WaitForSeconds((System.Single)(3));
-		((iGUI.iGUIElement)(this.InfoButton)).enabled = true; 
-		((iGUI.iGUIElement)(this.SetButton)).enabled = true; 
+		yield return new UnityEngine.WaitForSeconds(3);
+		this.InfoButton.enabled = true; 
+		this.SetButton.enabled = true; 
 		this.InfoButtonOn = true;
-		if (Intro.ProVersion == 0) ((iGUI.iGUIElement)(this.Banner)).enabled = true; 
-		else ((iGUI.iGUIElement)(this.Banner)).enabled = false;
+		if (Intro.ProVersion == 0) this.Banner.enabled = true; 
+		else this.Banner.enabled = false;
 		// On first run, the guide covers the screen and time is frozen until Manual_Click restores
 		// it.
 		if (Intro.FirstRunMode == 0) {
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Manual)).enabled = true; 
+			this.Manual.enabled = true; 
 			// With timeScale at 0, WaitForSeconds in the click coroutines does not advance, and
 			// neither does the banner's Time.time.
 			UnityEngine.Time.timeScale = 0.00f;
@@ -194,24 +193,23 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		// 12-hour display. Hour 0 stays 0 and 12 stays 12, because only values above 12 are
 		// reduced.
 		if (this.Clock_hour > 12) this.Clock_hour -= 12;
-		((iGUI.iGUIElement)(this.C_Year)).label.text = ("" + this.Clock_year); 
-		((iGUI.iGUIElement)(this.C_Mon)).label.text = ("" + this.Clock_mon); 
-		((iGUI.iGUIElement)(this.C_Day)).label.text = ("" + this.Clock_day); 
-		((iGUI.iGUIElement)(this.C_Hour)).label.text = ("" + this.Clock_hour); 
-		((iGUI.iGUIElement)(this.C_Min)).label.text = ("" + this.Clock_min); 
-		((iGUI.iGUIElement)(this.C_Sec)).label.text = ("" + this.Clock_sec); 
+		this.C_Year.label.text = ("" + this.Clock_year); 
+		this.C_Mon.label.text = ("" + this.Clock_mon); 
+		this.C_Day.label.text = ("" + this.Clock_day); 
+		this.C_Hour.label.text = ("" + this.Clock_hour); 
+		this.C_Min.label.text = ("" + this.Clock_min); 
+		this.C_Sec.label.text = ("" + this.Clock_sec); 
 		System.DateTime now = System.DateTime.Now; 
 		// The quit moment is taken from the fields copied out of Intro in Start. Until that
 		// happens they are all zero, and DateTime rejects a year, month or day of zero by
 		// throwing.
 		System.DateTime startTime = new System.DateTime(SrartYear, SrartMonth, StartDay, StartHour, StartMinute, StartSecond); 
 		System.TimeSpan elapsed = now - startTime; 
-		// The elapsed parts are already integers; this parse round trip returns the same value.
 		// Days are not capped, while hours, minutes and seconds stay below 24, 60 and 60.
-		DayInt = ((int) System.Single.Parse(elapsed.Days.ToString())); 
-		HourInt = ((int) System.Single.Parse(elapsed.Hours.ToString())); 
-		MinuteInt = ((int) System.Single.Parse(elapsed.Minutes.ToString())); 
-		SecondInt = ((int) System.Single.Parse(elapsed.Seconds.ToString())); 
+		DayInt = elapsed.Days; 
+		HourInt = elapsed.Hours; 
+		MinuteInt = elapsed.Minutes; 
+		SecondInt = elapsed.Seconds; 
 		SmokeDayMinute = (DayInt * 1440) + (HourInt * 60) + MinuteInt; 
 		// Minutes between cigarettes at the stored daily count, using integer division. A count of
 		// 20 gives 1440 / 20 = 72. A count of zero throws here, and a count above 1440 makes this
@@ -225,7 +223,7 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		// which gives Infinity or NaN rather than throwing.
 		SmokeMoneyT = SmokeMoneys / SmokePackStick; 
 		SmokeMoneyCount = (SmokeStickCount * SmokeMoneyT);
-		UnityEngine.MonoBehaviour.print((System.Object) (SmokeMoneyCount));
+		UnityEngine.MonoBehaviour.print(SmokeMoneyCount);
 		// Goal bands are in minutes, matching 3, 7, 15, 30, 180, 365 and 1825 days. Each divisor
 		// is the goal's minutes divided by 100, so TargetBarDay counts up to 100 across its band.
 		// For example, 2160 minutes / 43.2 = 50 in the 3-day band. A value equal to a goal, such
@@ -270,7 +268,7 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 			TargetNum = 8; 
 			TargetString = "10200";
 		}
-		System.Int32 hours = (int) (SmokeDayMinute / 60); 
+		System.Int32 hours = SmokeDayMinute / 60; 
 		// Whole days since quitting, truncated. Bars 3 to 6 therefore advance only once per day.
 		StopNowDayMin = hours / 24;
 		// Each recovery bar rises linearly and then holds at 0.58. The factors are close to 0.58
@@ -291,7 +289,7 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		// Home or Back opens the exit dialog and freezes time. Its buttons set timeScale back to 1
 		// before waiting, because otherwise their waits would never finish.
 		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.Home)) || (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))) {
-			((iGUI.iGUIElement)(this.ExitCollect)).enabled = true; 
+			this.ExitCollect.enabled = true; 
 			UnityEngine.Time.timeScale = 0.00f;
 		}
 		// animate the banner 
@@ -308,11 +306,10 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 	/// The flag blocks a repeat request until one second has passed.
 	/// </summary>
 	public virtual System.Collections.IEnumerator InfoButton_Click(iGUI.iGUIImage caller) {
-		System.Boolean trueValue = true; 
-		if (this.InfoButtonOn == trueValue) {
+		if (this.InfoButtonOn) {
 			this.InfoButtonOn = false; 
 			_Women.InfoOn = true;
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1));
+			yield return new UnityEngine.WaitForSeconds(1);
 			Intro.ButtonSoundOn3 = true; 
 			this.InfoButtonOn = true;
 		}
@@ -320,18 +317,18 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 
 	public virtual void SetButton_Click(iGUI.iGUIImage caller) {
 		Intro.ButtonSoundOn3 = true; 
-		((iGUI.iGUIElement)(this.SetButton)).enabled = false; 
-		((iGUI.iGUIElement)(this.InfoButton)).enabled = false;
+		this.SetButton.enabled = false; 
+		this.InfoButton.enabled = false;
 		if (Intro.ProVersion == 0) {
 			// Range with integer arguments excludes the maximum, so the free edition shows the
 			// upgrade pop-up on one click in four and opens Setting directly otherwise.
 			System.Int32 popupRoll = UnityEngine.Random.Range(0, 4); 
 			if (popupRoll == 0) {
-				((iGUI.iGUIElement)(this.Banner)).enabled = false; 
-				((iGUI.iGUIElement)(this.InfoButton)).enabled = false; 
-				((iGUI.iGUIElement)(this.SetButton)).enabled = false; 
-				((iGUI.iGUIElement)(this.PopUP)).enabled = true; 
-				((iGUI.iGUIElement)(this.BuyButton)).enabled = true; 
+				this.Banner.enabled = false; 
+				this.InfoButton.enabled = false; 
+				this.SetButton.enabled = false; 
+				this.PopUP.enabled = true; 
+				this.BuyButton.enabled = true; 
 				// The pop-up waits here with time frozen. Both of its exits set timeScale back to
 				// 1 before loading a scene.
 				UnityEngine.Time.timeScale = 0.00f;
@@ -355,7 +352,7 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 		Intro.FirstRunMode = 1; 
 		// Persists the flag so the guide is not shown on later runs.
 		UnityEngine.PlayerPrefs.SetInt("FirstRunMode", 1); 
-		((iGUI.iGUIElement)(this.Manual)).enabled = false; 
+		this.Manual.enabled = false; 
 		UnityEngine.Time.timeScale = 1.00f;
 	}
 
@@ -370,10 +367,10 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator ReColButton_Click(iGUI.iGUIImage caller) {
 		Intro.ButtonSoundOn = true; 
 		UnityEngine.Time.timeScale = 1.00f; 
-		((iGUI.iGUIElement)(this.ReColButton)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F));
-		((iGUI.iGUIElement)(this.ReColButton)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.5F)); 
+		this.ReColButton.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.1F);
+		this.ReColButton.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.5F); 
 		UnityEngine.Application.Quit();
 	}
 
@@ -383,11 +380,11 @@ public class iGUICode_Game : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator ExitColButton_Click(iGUI.iGUIImage caller) {
 		Intro.ButtonSoundOn = true; 
 		UnityEngine.Time.timeScale = 1.00f; 
-		((iGUI.iGUIElement)(this.ExitColButton)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F));
-		((iGUI.iGUIElement)(this.ExitColButton)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.5F)); 
-		((iGUI.iGUIElement)(this.ExitCollect)).enabled = false;
+		this.ExitColButton.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.1F);
+		this.ExitColButton.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.5F); 
+		this.ExitCollect.enabled = false;
 	} 
 
 	public virtual void Main() {

@@ -35,83 +35,82 @@ public class iGUICode_GiveUp : UnityEngine.MonoBehaviour {
 	}
 
 	public virtual System.Collections.IEnumerator Start() {
-		System.Boolean trueValue = true; 
-		((iGUI.iGUIElement)(this.ExitCollect)).enabled = false; 
+		this.ExitCollect.enabled = false; 
 		// The sequence runs in Korean or English with identical timing; only the images differ.
 		// Each image pops in with a 0.1 s shrink, stays for 4 s, then a 1 s gap follows.
-		if (Intro.LanguageKor == trueValue) {
+		if (Intro.LanguageKor) {
 			this.ExitPan.image = this.ExitPanImg; 
 			// If Home or Back sets timeScale to 0, these waits pause until the dialog resets it to
 			// 1, so the sequence stops mid-way rather than skipping.
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f));
+			yield return new UnityEngine.WaitForSeconds(1f);
 			this.Talk.image = this.TalkImg01; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f)); 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
+			yield return new UnityEngine.WaitForSeconds(1f); 
 			this.Talk.image = this.TalkImg02; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f)); 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
+			yield return new UnityEngine.WaitForSeconds(1f); 
 			this.Talk.image = this.TalkImg03; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
 			// The Setting button is enabled only after the third image is hidden.
 			this.SetButton.image = this.SetButtonKor; 
-			((iGUI.iGUIElement)(this.SetButton)).enabled = true;
+			this.SetButton.enabled = true;
 		}
 		else {
 			this.ExitPan.image = this.ExitPanImgEng; 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f));
+			yield return new UnityEngine.WaitForSeconds(1f);
 			this.Talk.image = this.TalkImg01Eng; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f)); 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
+			yield return new UnityEngine.WaitForSeconds(1f); 
 			this.Talk.image = this.TalkImg02Eng; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(1f)); 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
+			yield return new UnityEngine.WaitForSeconds(1f); 
 			this.Talk.image = this.TalkImg03Eng; 
 			Intro.ButtonSoundOn = true; 
-			((iGUI.iGUIElement)(this.Talk)).enabled = true; 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F)); 
-			((iGUI.iGUIElement)(this.Talk)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
-			yield return new UnityEngine.WaitForSeconds((System.Single)(4f)); 
-			((iGUI.iGUIElement)(this.Talk)).enabled = false; 
+			this.Talk.enabled = true; 
+			this.Talk.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(0.1F); 
+			this.Talk.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear); 
+			yield return new UnityEngine.WaitForSeconds(4f); 
+			this.Talk.enabled = false; 
 			this.SetButton.image = this.SetButtonEng; 
-			((iGUI.iGUIElement)(this.SetButton)).enabled = true;
+			this.SetButton.enabled = true;
 		}
 	}
 
 	public virtual void Update() {
 		// Opens the exit dialog and freezes time, which also pauses the speech sequence.
 		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.Home)) || (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape))) {
-			((iGUI.iGUIElement)(this.ExitCollect)).enabled = true; 
+			this.ExitCollect.enabled = true; 
 			UnityEngine.Time.timeScale = 0.00f;
 		}
 	}
@@ -119,7 +118,7 @@ public class iGUICode_GiveUp : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator SetButton_Click(iGUI.iGUIImage caller) {
 		Intro.ButtonSoundOn3 = true; 
 		// The delay gives the button sound time to play before the scene changes.
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.5f)); 
+		yield return new UnityEngine.WaitForSeconds(0.5f); 
 		UnityEngine.Application.LoadLevel("Setting");
 	}
 
@@ -127,10 +126,10 @@ public class iGUICode_GiveUp : UnityEngine.MonoBehaviour {
 		Intro.ButtonSoundOn = true; 
 		// Time is restored first, because the waits below would not finish while timeScale is 0.
 		UnityEngine.Time.timeScale = 1.00f; 
-		((iGUI.iGUIElement)(this.ReColButton)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F));
-		((iGUI.iGUIElement)(this.ReColButton)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.5F)); 
+		this.ReColButton.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.1F);
+		this.ReColButton.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.5F); 
 		UnityEngine.Application.Quit();
 	}
 
@@ -139,11 +138,11 @@ public class iGUICode_GiveUp : UnityEngine.MonoBehaviour {
 		// Time is restored first, so the press animation waits finish and the speech sequence
 		// resumes.
 		UnityEngine.Time.timeScale = 1.00f; 
-		((iGUI.iGUIElement)(this.ExitColButton)).scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.1F));
-		((iGUI.iGUIElement)(this.ExitColButton)).scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
-		yield return new UnityEngine.WaitForSeconds((System.Single)(0.5F)); 
-		((iGUI.iGUIElement)(this.ExitCollect)).enabled = false;
+		this.ExitColButton.scaleTo(new UnityEngine.Vector2(0.8f, 0.8f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.1F);
+		this.ExitColButton.scaleTo(new UnityEngine.Vector2(1f, 1f), 0.0f, 0.1f, iTweeniGUI.EaseType.linear);
+		yield return new UnityEngine.WaitForSeconds(0.5F); 
+		this.ExitCollect.enabled = false;
 	} 
 
 	public virtual void Main() {

@@ -23,10 +23,8 @@ public class AgainEffect : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		var Check=true;
-		
 		// The static flag is cleared at once, so each request fires one burst.
-		if(lh==Check)
+		if(lh)
 		{
 			lh=false;			
 			particleEmitter.emit=true;

@@ -15,10 +15,8 @@ public class BuySuccessSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// One-shot request, raised once a purchase or a restore goes through.
-		if(BuySucessSound==OnCk){
+		if(BuySucessSound){
 		BuySucessSound=false;
 		audio.clip =BuySucessSoundS;
 		audio.Play();

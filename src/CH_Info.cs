@@ -18,13 +18,12 @@ public class CH_Info : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-	var OnCk=true;
 	// The flag is static, so every live woman is destroyed while it is set.
-	if(WomenDestroy==OnCk)
+	if(WomenDestroy)
 	Destroy(gameObject);
 	
 	// A smoker at the collider makes her shoot once per request.
-	if(GunShotFire==OnCk){
+	if(GunShotFire){
 	GunShotFire=false;
 	animation.Play("Women_Shot");
 	ShotSound.ShotFireSound=true;

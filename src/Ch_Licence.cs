@@ -11,10 +11,8 @@ public class Ch_Licence : MonoBehaviour
 	
 	public virtual void Update () 
 	{		
-		var Check=true;
-		
 		// Raised once a purchase or a restore goes through; the character plays its clip once.
-		if(BuyOnCh==Check)
+		if(BuyOnCh)
 		{
 			BuyOnCh=false;
 			animation.Play("Ch_Licence_Buy");

@@ -25,15 +25,13 @@ public class FailBGSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Each request is consumed here and switches the music once. "Again" has priority over
 		// "give up".
-		if(FailAgainSound==OnCk){
+		if(FailAgainSound){
 		FailAgainSound=false;
 		audio.clip =FailAgainSoundS;
 		audio.Play();
-		}else if(FailGiveSound==OnCk){
+		}else if(FailGiveSound){
 		FailGiveSound=false;
 		audio.clip =FailGiveSoundS;
 		audio.Play();

@@ -19,13 +19,12 @@ public class FailCH : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
 		// Each request is consumed here, so a clip starts once per request. "Again" has priority
 		// over "fail".
-		if(SmokeStopAgaian==OnCk){
+		if(SmokeStopAgaian){
 		SmokeStopAgaian=false;
 		animation.Play("Women_Again");
-		}else if(SmokeStopFail==OnCk){
+		}else if(SmokeStopFail){
 		SmokeStopFail=false;
 		animation.Play("Women_Fail");
 		}

@@ -16,10 +16,8 @@ public class FailSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// One-shot request, raised when a panel is touched.
-		if(FailPanSound==OnCk){
+		if(FailPanSound){
 		FailPanSound=false;
 		audio.clip =FailPanSoundS;
 		audio.Play();

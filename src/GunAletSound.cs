@@ -27,15 +27,13 @@ public class GunAletSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// AletOn latches, so the loop starts once when the band begins and stops once when it ends.
-		if(lo==OnCk && !GunSoundEndStop && !AletOn){
+		if(lo && !GunSoundEndStop && !AletOn){
 		AletOn=true;
 		audio.loop=true;
 		audio.clip =GunAletSoundS;
 		audio.Play();
-		}else if((!lo || GunSoundEndStop==OnCk) && AletOn){
+		}else if((!lo || GunSoundEndStop) && AletOn){
 		AletOn=false;
 		audio.Stop();
 		}

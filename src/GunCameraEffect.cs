@@ -16,9 +16,8 @@ public class GunCameraEffect : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
 		// Each shot is consumed here, so the recoil clip starts once per shot.
-		if(GunShotCamera==OnCk){
+		if(GunShotCamera){
 		GunShotCamera=false;
 		animation.Play("GunCamera_Shot");
 		}

@@ -19,15 +19,13 @@ public class GunSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// One-shot requests: each shot or reload plays its sound once.
-		if(GunFireSound==OnCk){
+		if(GunFireSound){
 		GunFireSound=false;
 		audio.clip =GunFireSoundS;
 		audio.Play();
 		}
-		if(GunReloadSound==OnCk){
+		if(GunReloadSound){
 		GunReloadSound=false;
 		audio.clip =GunReloadSoundS;
 		audio.Play();

@@ -16,10 +16,8 @@ public class GunSpawn01 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// iGUICode_Gun raises one request per spawn interval; each request spawns one smoker.
-		if(SmokeCHSpawn==OnCk){
+		if(SmokeCHSpawn){
 		SmokeCHSpawn=false;
         Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
 		}

@@ -25,10 +25,8 @@ public class GunWomenShot : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// One shot per request: the ray goes through the crosshair at the middle of the screen.
-		if(WomenGunFire==OnCk){
+		if(WomenGunFire){
 			WomenGunFire=false;
 			animation.Play("Women_GunShot");
 			
@@ -46,7 +44,7 @@ public class GunWomenShot : MonoBehaviour {
 		
 		// GunReLoad stays set while the magazine fills, which blocks ShotButton; ReLoadOn starts
 		// the reload once.
-		if(GunReLoad==OnCk && !ReLoadOn){
+		if(GunReLoad && !ReLoadOn){
 			ReLoadOn=true;
 			StartCoroutine (GunReLoadF());
 		}

@@ -36,23 +36,22 @@ public class HitCamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
 		// Each request is consumed here, so the music switches and a shake starts once per
 		// request. "Left" has priority over "right".
-		if(HitBGSound01==OnCk){
+		if(HitBGSound01){
 		HitBGSound01=false;
 		audio.clip =HitBGSound01S;
 		audio.Play();
-		}else if(HitBGSound02==OnCk){
+		}else if(HitBGSound02){
 		HitBGSound02=false;
 		audio.clip =HitBGSound02S;
 		audio.Play();
 		}
 		
-		if(HitCameraLeft==OnCk){
+		if(HitCameraLeft){
 		HitCameraLeft=false;
 		animation.Play("HitCamera_Left");
-		}else if(HitCameraRight==OnCk){
+		}else if(HitCameraRight){
 		HitCameraRight=false;
 		animation.Play("HitCamera_Right");
 		}

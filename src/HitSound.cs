@@ -23,20 +23,18 @@ public class HitSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Each request is consumed here, so one hit gives one sound.
-		if(HitSmoker01==OnCk){
+		if(HitSmoker01){
 		HitSmoker01=false;
 		audio.clip =HitSmoker01S;
 		audio.Play();
 		}
-		if(SmokeHitSound==OnCk){
+		if(SmokeHitSound){
 		SmokeHitSound=false;
 		audio.clip =SmokeHitSoundS;
 		audio.Play();
 		}
-		if(SmokeDeadSound==OnCk){
+		if(SmokeDeadSound){
 		SmokeDeadSound=false;
 		audio.clip =SmokeDeadSoundS;
 		audio.Play();

@@ -138,20 +138,18 @@ public class Intro : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Each request is consumed here, so one tap gives one sound.
-		if(ButtonSoundOn==OnCk){
+		if(ButtonSoundOn){
 		ButtonSoundOn=false;
 		audio.clip =ButtonSoundS;
 		audio.Play();
 		}
-		if(ButtonSoundOn2==OnCk){
+		if(ButtonSoundOn2){
 		ButtonSoundOn2=false;
 		audio.clip =ButtonSound2S;
 		audio.Play();
 		}
-		if(ButtonSoundOn3==OnCk){
+		if(ButtonSoundOn3){
 		ButtonSoundOn3=false;
 		audio.clip =ButtonSound3S;
 		audio.Play();

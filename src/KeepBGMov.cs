@@ -14,11 +14,9 @@ public class KeepBGMov : MonoBehaviour
 	public KeepBGMov(){scrollSpeed= 0.5f;}
 	public virtual void Update () 
 	{
-		var Check=true;
-		
 		// The offset grows only on frames with the flag set, so the background holds where it
 		// stopped.
-		if(KeepBGMove==Check)
+		if(KeepBGMove)
 		{
 			offset += Time.deltaTime * scrollSpeed;
 			

@@ -36,8 +36,6 @@ public class SetCH : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// An idle clip is chosen every frame until a run flag is set. RunAni then latches, so each
 		// run clip starts only once.
 		if(!RunAni && !RunAniStart && !RunAniStart2){
@@ -52,10 +50,10 @@ public class SetCH : MonoBehaviour {
 			}
 		}else{
 			// When both run flags are set, RunAniStart wins.
-			if(RunAniStart==OnCk && !RunAni){
+			if(RunAniStart && !RunAni){
 			RunAni=true;
 			RunAniStartF();
-			}else if(RunAniStart2==OnCk && !RunAni ){
+			}else if(RunAniStart2 && !RunAni ){
 			RunAni=true;
 			RunAniStart2F();
 			}

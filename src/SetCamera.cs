@@ -28,9 +28,7 @@ public class SetCamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
-		if(SetCameraMove==OnCk){
+		if(SetCameraMove){
 		SetCameraMove=false;
 		animation.Play("SetCamera04");
 		}

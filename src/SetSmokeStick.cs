@@ -12,11 +12,9 @@ public class SetSmokeStick : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Once the run starts, the cigarette hides 0.8 s later. SmokeEnabled then stays true, so
 		// the branch below stops toggling it.
-		if(!SmokeEnabled && SetCH.RunAniStart==OnCk){
+		if(!SmokeEnabled && SetCH.RunAniStart){
 			SmokeEnabled=true;
 			StartCoroutine (SmokeEnabledF());
 		}else{

@@ -23,15 +23,13 @@ public class ShotCH_Spawn : MonoBehaviour {
 	
 	    // Update is called once per frame
 		public virtual void Update ()    {
-		var OnCk=true;
-		
 		
 			// Each request flag is consumed here. If both are set in one frame, SkullOn wins and
 			// WomenOn waits for the next frame.
-			if(SkullOn==OnCk){
+			if(SkullOn){
 			SkullOn=false;
 	    	StartCoroutine (SkullOnF());			
-			}else if(WomenOn==OnCk){
+			}else if(WomenOn){
 			WomenOn=false;
 	    	StartCoroutine (WomenOnF());			
 			}

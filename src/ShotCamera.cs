@@ -19,13 +19,12 @@ public class ShotCamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
 		// Each request is consumed here, so a clip starts once per request. "In" has priority over
 		// "out".
-		if(CameraAniIn==OnCk){
+		if(CameraAniIn){
 		CameraAniIn=false;
 		animation.Play("ShotCam01");
-		}else if(CameraAniOut==OnCk){
+		}else if(CameraAniOut){
 		CameraAniOut=false;
 		animation.Play("ShotCam02");
 		}

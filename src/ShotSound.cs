@@ -15,11 +15,9 @@ public class ShotSound : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// This is a one-shot request. Setting the flag several times in one frame still gives one
 		// sound, restarted from the beginning.
-		if(ShotFireSound==OnCk){
+		if(ShotFireSound){
 		ShotFireSound=false;
 		audio.clip =ShotFireSoundS;
 		audio.Play();

@@ -14,9 +14,8 @@ public class Skull_Info : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-	var OnCk=true;
 	// The flag is static, so every live skull is destroyed while it is set.
-	if(SkullDestroy==OnCk)
+	if(SkullDestroy)
 	Destroy(gameObject);
 	}
 	

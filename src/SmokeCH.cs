@@ -20,12 +20,11 @@ public class SmokeCH : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
 		// Moves forward at speed units per second, 0.2 by default. It is removed once
 		// iGUICode_Info.SetOn is set.
 		transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		
-		if(iGUICode_Info.SetOn==OnCk){
+		if(iGUICode_Info.SetOn){
 		Destroy(gameObject);
 		}
 	

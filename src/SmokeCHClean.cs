@@ -19,15 +19,13 @@ public class SmokeCHClean : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Priority order: a pending attack first, then a looping clean while HitFirst is set, else
 		// the two-step sequence, started once.
-		if(CleanAttack==OnCk){
+		if(CleanAttack){
 		CleanAttack=false;
 		HitSound.SmokeHitSound=true;
 		animation.Play("SmokeCHRing_Clean2");
-		}else if(SmokeCH_Hit.HitFirst==OnCk){
+		}else if(SmokeCH_Hit.HitFirst){
 		animation.CrossFade("SmokeCHRing_Clean");
 		}else if(!SmokeCH_Hit.HitFirst && !HitAni){
 		HitAni=true;

@@ -11,11 +11,9 @@ public class SmokeCHShotAni : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// The dead flag is cleared here, so this is the only reader that acts on it. Otherwise the
 		// walk clip is requested every frame.
-		if(SmokeCHSpawn.SmokeCHDead==OnCk){
+		if(SmokeCHSpawn.SmokeCHDead){
 		SmokeCHSpawn.SmokeCHDead=false;
 		animation.CrossFade("SmokeCH_ShotDead");		
 		}else{

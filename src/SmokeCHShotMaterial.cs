@@ -21,10 +21,8 @@ public class SmokeCHShotMaterial : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-	var OnCk=true;
-	
 		// The flag is not cleared here, so the shot texture stays until a Start resets it.
-		if(SmokeShotMaterial==OnCk){
+		if(SmokeShotMaterial){
 		renderer.material.mainTexture=SmokeCHImg2;
 		}else{
 		renderer.material.mainTexture=SmokeCHImg1;

@@ -19,18 +19,16 @@ public class SmokeCH_Attack02 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
-		if(iGUICode_Fail.SmokeChAttack==OnCk){
+		if(iGUICode_Fail.SmokeChAttack){
 			// A 1 s coroutine is started on every frame the flag is set. Walking begins once the
 			// first one finishes.
 			StartCoroutine (WalkStopF());
-			if(WalkStop==OnCk){
+			if(WalkStop){
 				transform.Translate(speed * Vector3.forward * Time.deltaTime);
 			}
-		}else if(iGUICode_Fail.SmokeChAttackNone==OnCk){
+		}else if(iGUICode_Fail.SmokeChAttackNone){
 			StartCoroutine (WalkStop2F());
-			if(WalkStop==OnCk){
+			if(WalkStop){
 				transform.Translate(speed * Vector3.forward * Time.deltaTime);
 			}
 		}

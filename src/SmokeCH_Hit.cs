@@ -57,39 +57,36 @@ public class SmokeCH_Hit : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-	
-		var OnCk=true;
-		
 		if(!iGUICode_Attack.GameOver){
 		
 			// Only one hit is handled per frame, with Hit01 checked first. Any other set flags
 			// wait for later frames. Clip names do not follow the flag numbers; for example, Hit01
 			// plays Hit3.
-			if(Hit01==OnCk){
+			if(Hit01){
 				Hit01=false;
 			animation.Play("SmokeCH_Hit3");
-			}else if(Hit02==OnCk){
+			}else if(Hit02){
 				Hit02=false;
 			animation.Play("SmokeCH_Hit");
-			}else if(Hit03==OnCk){
+			}else if(Hit03){
 				Hit03=false;
 			animation.Play("SmokeCH_Hit4");		
-			}else if(Hit04==OnCk){
+			}else if(Hit04){
 				Hit04=false;
 			animation.Play("SmokeCH_Hit0");		
-			}else if(Hit05==OnCk){
+			}else if(Hit05){
 				Hit05=false;
 			animation.Play("SmokeCH_Hit5");		
-			}else if(Hit06==OnCk){
+			}else if(Hit06){
 				Hit06=false;
 			animation.Play("SmokeCH_Hit1");
-			}else if(Hit07==OnCk){
+			}else if(Hit07){
 				Hit07=false;
 			animation.Play("SmokeCH_Hit6");
-			}else if(Hit08==OnCk){
+			}else if(Hit08){
 				Hit08=false;
 			animation.Play("SmokeCH_Hit2");		
-			}else if(HitFirst==OnCk && !iGUICode_Attack.GameMode){
+			}else if(HitFirst && !iGUICode_Attack.GameMode){
 			
 			animation.CrossFade("SmokeCH_HitIdle");
 			
@@ -101,7 +98,7 @@ public class SmokeCH_Hit : MonoBehaviour {
 		}else{
 	
 			// The death request is acted on only after GameOver. Until then the flag stays set.
-			if(HitDead==OnCk){
+			if(HitDead){
 			HitDead=false;
 			StartCoroutine (HitDeadF());
 			}

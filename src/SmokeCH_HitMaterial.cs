@@ -18,10 +18,8 @@ public class SmokeCH_HitMaterial : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Sets the base texture. In GameMode it is overwritten below in the same frame.
-		if(SmokeCH_Hit.HitFirst==OnCk && !iGUICode_Attack.GameMode){
+		if(SmokeCH_Hit.HitFirst && !iGUICode_Attack.GameMode){
 		renderer.material.mainTexture=FireImg;
 		}else{
 		renderer.material.mainTexture=MainImg;
@@ -30,7 +28,7 @@ public class SmokeCH_HitMaterial : MonoBehaviour {
 		// Damage bands by AttackNum: up to 10 uses MainImg, 11-20 uses Img01, 21-40 Img02, 41-60
 		// Img03, 61-80 Img04, and 81 or more Img05. For example, 35 gives DamageImg02.
 		var tempInt=iGUICode_Attack.AttackNum;
-		if(iGUICode_Attack.GameMode==OnCk){
+		if(iGUICode_Attack.GameMode){
 		
 		if(tempInt<=10){
 		renderer.material.mainTexture=MainImg;		

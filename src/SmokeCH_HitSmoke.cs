@@ -11,11 +11,9 @@ public class SmokeCH_HitSmoke : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		var OnCk=true;
-		
 		// Emits only while HitFirst is set and GameMode is off, the same condition as the fire
 		// texture.
-		if(SmokeCH_Hit.HitFirst==OnCk && !iGUICode_Attack.GameMode){
+		if(SmokeCH_Hit.HitFirst && !iGUICode_Attack.GameMode){
 		particleEmitter.emit=true;
 		}else{
 		particleEmitter.emit=false;

@@ -23,10 +23,8 @@ public class SmokeCH_ShotEffect : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		var Check=true;
-		
 		// The static flag is cleared at once, so each request fires one burst.
-		if(DeadPaticle_On==Check)
+		if(DeadPaticle_On)
 		{
 			DeadPaticle_On=false;			
 			particleEmitter.emit=true;

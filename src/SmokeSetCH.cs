@@ -9,10 +9,8 @@ public class SmokeSetCH : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		var Check=true;
-		
 		// Either SetCH flag switches to the look clip; when both are false, idle resumes.
-		if((SetCH.RunAniStart==Check)||(SetCH.RunAniStart2==Check))
+		if((SetCH.RunAniStart)||(SetCH.RunAniStart2))
 		{
 			animation.CrossFade("SmokeCH_SetLook");
 		}

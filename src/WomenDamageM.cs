@@ -42,10 +42,8 @@ public class WomenDamageM : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		var Check=true;
-		
 		// Damage starts only when none was saved at Start; a saved 1 keeps the damaged texture.
-		if((WomenDamageOn==Check)&&(WomenDamage==0))
+		if((WomenDamageOn)&&(WomenDamage==0))
 		{
 			WomenDamageOn=false;
 			StartCoroutine(DamageF());			

@@ -8,10 +8,8 @@ public class _LangugeMaterial : MonoBehaviour
 			
 	public virtual void Start()
 	{
-		var Check=true;
-		
 		// Chosen once at Start; a later change to LanguageKor is not picked up here.
-		if(Intro.LanguageKor==Check)
+		if(Intro.LanguageKor)
 		{			
 			renderer.material.mainTexture=ImgKor;
 		}

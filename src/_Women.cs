@@ -44,11 +44,9 @@ public class _Women : MonoBehaviour
 	
 	public virtual void Update( ) 
 	{
-		var Check=true;
-		
 		// AniStart blocks new requests until the running UI coroutine ends, about 2 seconds; a
 		// request made meanwhile stays pending in InfoOn.
-		if((InfoOn==Check)&&(AniStart==false))
+		if((InfoOn)&&(AniStart==false))
 		{
 			AniStart=true;			
 			InfoOn=false;
@@ -73,7 +71,7 @@ public class _Women : MonoBehaviour
 	
 		// While stopped, eases toward ResetTarget by smooth*deltaTime of the gap each frame, e.g.
 		// 5*0.02 = 10%; forward motion below still applies.
-		if(StopSideMove==Check)
+		if(StopSideMove)
 		{
 			transform.position=Vector3.Lerp(transform.position, ResetTarget.position,Time.deltaTime * smooth);
 		}

@@ -53,8 +53,6 @@ public class iGUICode_Fail : MonoBehaviour {
 	
 	public IEnumerator Start(){
 		
-		bool change = true;
-
 		StartOn = false;
 
 		PanOn = false;
@@ -67,8 +65,7 @@ public class iGUICode_Fail : MonoBehaviour {
 		TalkOn = false;
 		TalkNum = 0;
 
-		// change is always true, so this compares Intro.LanguageKor against true.
-		if(change == Intro.LanguageKor){
+		if(Intro.LanguageKor){
 			ExitPan.image = ExitPanImg;
 		}else{
 			ExitPan.image = ExitPanImgEng;
@@ -91,9 +88,7 @@ public class iGUICode_Fail : MonoBehaviour {
 	
 	public void Update(){
 
-		bool change = true;
-
-		if(change == EffectOn){
+		if(EffectOn){
 			
 			// Frame index follows Time.time, so the animation is tied to total elapsed time, not
 			// to when the effect was switched on. Example: at 10 fps and 3.25 s, index 32, mod 8
@@ -124,7 +119,7 @@ public class iGUICode_Fail : MonoBehaviour {
 			StartCoroutine(TalkOnF());
 		}
 
-		if(change == Intro.LanguageKor){
+		if(Intro.LanguageKor){
 			
 			if(0 == TalkNum){
 				Talk.image = TalkImg01Kor;

@@ -134,9 +134,6 @@ public class iGUICode_Gun : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		// Flags below are compared against this true value, so "== count" reads as "is true".
-		bool count;
-		count = true;
 		ExitCollect.enabled = false;
 		HighScoreNum = PlayerPrefs.GetInt("GunHighScore");
 		DangerAlets.enabled = false;
@@ -153,7 +150,7 @@ public class iGUICode_Gun : MonoBehaviour
 		HitCountNum = 0;
 		TanCountNum = 30;
 		GunResult.enabled = false;
-		if (Intro.LanguageKor == count)
+		if (Intro.LanguageKor)
 		{
 			SetButton2.image = SetButtonKor;
 			GameAgain.image = GameAgainImgKor;
@@ -196,11 +193,9 @@ public class iGUICode_Gun : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool count;
-		count = true;
 		// GunSpawn guards against overlapping spawn coroutines; GunSpawnF clears it after its
 		// wait, so one spawn follows another every GunSpawnTime seconds.
-		if (!GunSpawn && GameStart == count)
+		if (!GunSpawn && GameStart)
 		{
 			GunSpawn = true;
 			StartCoroutine(GunSpawnF());
@@ -423,7 +418,7 @@ public class iGUICode_Gun : MonoBehaviour
 		}
 		// HitEffect is cleared before the flash starts, so each time it is set, exactly one flash
 		// runs.
-		if (HitEffect == count)
+		if (HitEffect)
 		{
 			HitEffect = false;
 			StartCoroutine(HitNumEffect());
@@ -444,7 +439,7 @@ public class iGUICode_Gun : MonoBehaviour
 			DangerAlet = false;
 			StartCoroutine(GameEndResultF());
 		}
-		if (DangerAlet == count && GameStart == count)
+		if (DangerAlet && GameStart)
 		{
 			Arlet.enabled = true;
 			// The frame follows clock time. At Time.time 2.35 and 10 frames per second, the index
@@ -457,7 +452,7 @@ public class iGUICode_Gun : MonoBehaviour
 		{
 			Arlet.enabled = false;
 		}
-		if (DangerAletOn == count)
+		if (DangerAletOn)
 		{
 			DangerAlets.enabled = true;
 			int index = (int)(Time.time * DangerAletSecond);

@@ -96,7 +96,6 @@ public Texture2D ManualEng;
 /// counts scaled time and pauses while Time.timeScale is 0.
 /// </summary>
 public IEnumerator Start (){
-bool isKorean = true;	
 ExitCollect.enabled = false;    
 		InfoGuide.enabled = false;
 		Manual.enabled = false;
@@ -108,7 +107,7 @@ ExitCollect.enabled = false;
 		SetButton.enabled = false;
 		InfoButton.enabled = false;
 
-if (Intro.LanguageKor == isKorean){
+if (Intro.LanguageKor){
 InfoPan.image = InfoPanImgKor;
 Manual.image = ManualKor;
 Infomation.image = InfomationImgKor;

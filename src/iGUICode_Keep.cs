@@ -45,12 +45,11 @@ public class iGUICode_Keep : MonoBehaviour
 /// panels stay up for 7, 7, 6, 7 and 4 s, so the settings button appears only after about 36.5 s.
 /// </summary>
 public IEnumerator Start (){
-bool isKorean = true;	
 ExitCollect.enabled = false;  
 
 // Both branches run the same timing and differ only in their textures. Any change to the timing
 // has to be made in both.
-if (Intro.LanguageKor == isKorean){
+if (Intro.LanguageKor){
 ExitPan.image = ExitPanImg;
 			Talk.enabled =false;
 			SetButton.enabled =false;

@@ -267,8 +267,6 @@ public static iGUICode_Setting getInstance() {
 }
 	
 public IEnumerator Start () {
-  // Local constant that the comparisons below test against.
-  bool True = true;
   Screen.orientation = ScreenOrientation.Landscape;
   Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	SetInfos.enabled = false;
@@ -293,7 +291,7 @@ public IEnumerator Start () {
 
 	// Picks the Korean or English artwork once. Images that change later are chosen again per
 	// frame in Update.
-	if(Intro.LanguageKor == True){
+	if(Intro.LanguageKor){
 	  ExitPan.image = ExitPanImg;  
 	  inpoBG.image = inpoBGKor;
 	  inpoBG2.image = inpoBG2Kor;
@@ -362,8 +360,7 @@ public IEnumerator Start () {
 /// The game loop.
 /// </summary>
 public void Update () {
-  bool True = true;
-  if(PoOn == True){
+  if(PoOn){
 	// Frame = floor(Time.time × framesPerSecond) mod frame count. For example, at 2.35 s and 10
 	// fps the value is 23, which with 8 frames shows frame 7. Time.time is scaled, so the
 	// animation freezes while timeScale is 0.
@@ -371,10 +368,10 @@ public void Update () {
 		index = index % frames.Length;
 		Po.image = frames[index];
 	}
-	if(ConfilmOn == True){
+	if(ConfilmOn){
 		int indexs = (int)(Time.time * framesPerSecond);
 		indexs = indexs % ConfilmImg.Length;
-		if(Intro.LanguageKor == True) Confirm.image = ConfilmImgKor[indexs];
+		if(Intro.LanguageKor) Confirm.image = ConfilmImgKor[indexs];
 		else Confirm.image = ConfilmImg[indexs];
 	}
 	// The form and summary are driven here only after setup has begun. Before that, Start leaves
@@ -383,7 +380,7 @@ public void Update () {
 		// Each step swaps the previous caption to its done image and shows the next caption only
 		// once the previous field holds at least one character.
 		if(TexNum == 0) {
-			if(Intro.LanguageKor == True) Tex01.image = TexImg01Kor;
+			if(Intro.LanguageKor) Tex01.image = TexImg01Kor;
 		    else Tex01.image = TexImg01;
 			InputItem01.enabled = false;
 		}
@@ -391,7 +388,7 @@ public void Update () {
 			Tex01.image = TexImg02;
 			InputItem01.enabled = true;
 			if(InputItemNum01.Length >= 1) {Tex02.enabled = true;}
-			if(Intro.LanguageKor == True) Tex02.image = TexImg01Kor;
+			if(Intro.LanguageKor) Tex02.image = TexImg01Kor;
             else Tex02.image = TexImg01;
 		}
 		else if(TexNum == 2) {
@@ -399,7 +396,7 @@ public void Update () {
 			Tex02.image = TexImg02;
 			InputItem02.enabled = true;
 			if(InputItemNum02.Length >= 1) {Tex03.enabled = true;}
-			if(Intro.LanguageKor == True) Tex03.image = TexImg01Kor;
+			if(Intro.LanguageKor) Tex03.image = TexImg01Kor;
             else Tex03.image = TexImg01;
 		}
 		else if(TexNum == 3) {
@@ -425,13 +422,13 @@ public void Update () {
 				Info.enabled = false;
 			}
 			Starts.enabled = false;
-			if(Intro.LanguageKor == True) StarStop.image = SmokeStopStartImg01Kor;
+			if(Intro.LanguageKor) StarStop.image = SmokeStopStartImg01Kor;
             else StarStop.image = SmokeStopStartImg01;
 		}else{
 			SetStart.enabled = false;
 			Info.enabled = true;
 			StarStop.enabled = true;
-			if(Intro.LanguageKor == True) StarStop.image = SmokeStopStartImg02Kor;
+			if(Intro.LanguageKor) StarStop.image = SmokeStopStartImg02Kor;
             else StarStop.image = SmokeStopStartImg02;
 			MainButton.enabled = true;
 			GameButton.enabled = true;
@@ -479,7 +476,7 @@ public void Update () {
 		ExitCollect.enabled = true;
 		Time.timeScale = 0;
       }
-	  if(GuidePo == True){
+	  if(GuidePo){
 		int Index = (int)(Time.time * framesPerSecond);
 		Index = Index % GuidePoImg.Length;
 		GuidePo01.image = GuidePoImg[Index];
@@ -488,7 +485,7 @@ public void Update () {
 	    GuidePo04.image = GuidePoImg[Index];
 	  }
 
-	  if(CourOn == True){
+	  if(CourOn){
 		int CIndex = (int)(Time.time * framesPerSecond);
 		CIndex = CIndex % CourImg.Length;
 		Cour01.image = CourImg[CIndex];

@@ -19,7 +19,7 @@ public class GunSpawn01 : MonoBehaviour {
 		// iGUICode_Gun raises one request per spawn interval; each request spawns one smoker.
 		if(SmokeCHSpawn){
 		SmokeCHSpawn=false;
-        Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+        Instantiate(projectile,transform.position,transform.rotation);
 		}
 	}
 	

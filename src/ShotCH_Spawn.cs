@@ -18,7 +18,7 @@ public class ShotCH_Spawn : MonoBehaviour {
 	 		// Reset the statics, then spawn the first Women instance immediately.
 	 		WomenOn=false;
 	 		SkullOn=false;
-	        Transform clone=(Transform)Instantiate(Women,transform.position,transform.rotation);
+	        Instantiate(Women,transform.position,transform.rotation);
 	    }
 	
 	    // Update is called once per frame
@@ -44,13 +44,13 @@ public class ShotCH_Spawn : MonoBehaviour {
 		// WomenOnF mirrors this the other way.
 		yield return new WaitForSeconds (1);
 		CH_Info.WomenDestroy=true;
-        Transform clone2=(Transform)Instantiate(Skull,transform.position,transform.rotation);		
+        Instantiate(Skull,transform.position,transform.rotation);		
 	}	
 
 	public virtual IEnumerator WomenOnF () {
 		yield return new WaitForSeconds (1);
 		Skull_Info.SkullDestroy=true;
-        Transform clone3=(Transform)Instantiate(Women,transform.position,transform.rotation);		
+        Instantiate(Women,transform.position,transform.rotation);		
 	}	
 	
 	public virtual void Main () {}

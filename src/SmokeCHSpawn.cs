@@ -16,7 +16,7 @@ public class SmokeCHSpawn : MonoBehaviour {
 	    // The first instance spawns 1 s after start; SpawnOn holds Update's 11 s cycle back until then.
 	    SpawnOn=true;
 	    yield return new WaitForSeconds (1);
-        Transform clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+        Instantiate(projectile,transform.position,transform.rotation);
         SmokeCHDead=false;
         SpawnOn=false;
 	}
@@ -36,10 +36,9 @@ public class SmokeCHSpawn : MonoBehaviour {
 	
 	////////////////// Coroutines ////////////////
 	public virtual IEnumerator SpawnOnF () {
-    Transform clone ;		
 		yield return new WaitForSeconds (11);
 
-        clone=(Transform)Instantiate(projectile,transform.position,transform.rotation);
+        Instantiate(projectile,transform.position,transform.rotation);
         SpawnOn=false;
 	}	
 	

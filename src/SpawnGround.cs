@@ -16,7 +16,7 @@ public class SpawnGround  : MonoBehaviour
 	/// </summary>
 	public virtual  IEnumerator SpawnOnF () 
 	{		
-		var clone= Instantiate(SpawnBu, transform.position, transform.rotation); 	
+		Instantiate(SpawnBu, transform.position, transform.rotation); 	
 		yield return new WaitForSeconds(SpawnTime);
 		SpawnOn=false;
 	}

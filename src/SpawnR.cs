@@ -25,23 +25,23 @@ public class SpawnR  : MonoBehaviour
 		
 		if(RandomNum==0)
 		{		
-			var clone= Instantiate(SpawnBu[0], transform.position, transform.rotation);
+			Instantiate(SpawnBu[0], transform.position, transform.rotation);
 		}
 		else if(RandomNum==1)
 		{
-			var clone1= Instantiate(SpawnBu[1], transform.position, transform.rotation);
+			Instantiate(SpawnBu[1], transform.position, transform.rotation);
 		}
 		else if(RandomNum==2)
 		{
-			var clone2= Instantiate(SpawnBu[2], transform.position, transform.rotation);
+			Instantiate(SpawnBu[2], transform.position, transform.rotation);
 		}
 		else if(RandomNum==3)
 		{
-			var clone3= Instantiate(SpawnBu[3], transform.position, transform.rotation);
+			Instantiate(SpawnBu[3], transform.position, transform.rotation);
 		}
 		else
 		{
-			var clone4= Instantiate(SpawnBu[4], transform.position, transform.rotation);
+			Instantiate(SpawnBu[4], transform.position, transform.rotation);
 		}	
 		
 		

@@ -12,7 +12,7 @@ public class _SmokeCHSpawn : MonoBehaviour
 		
 		if(SmokeStopStart==0)
 		{
-			var clone = Instantiate(projectile, transform.position, transform.rotation);
+			Instantiate(projectile, transform.position, transform.rotation);
 		}	
 	}
 

@@ -122,17 +122,15 @@ public class _Women : MonoBehaviour
 		// frames.
 		if(transform.position.x>=0.1f)
 		{
-			var Fx = 0.0999f;
-			var Fv = transform.position;
-			var Fz = Fv.x = Fx;
-			transform.position = Fv;
+			var position = transform.position;
+			position.x = 0.0999f;
+			transform.position = position;
 		}
 		else if(transform.position.x<=-0.1f)
 		{			
-			var Fm1=-0.0999f;
-			var Fv1=transform.position;
-			var Fz1=Fv1.x=Fm1;
-			transform.position=Fv1;
+			var position=transform.position;
+			position.x=-0.0999f;
+			transform.position=position;
 		}
 	}
 	

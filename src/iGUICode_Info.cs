@@ -101,8 +101,8 @@ ExitCollect.enabled = false;
 		Manual.enabled = false;
 		InfoButtonClick = false;
 		
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on while the counter runs.
-		Screen.sleepTimeout = -1;
+		// The screen stays on while the counter runs.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Info.enabled = false;
 		SetButton.enabled = false;
 		InfoButton.enabled = false;

@@ -499,10 +499,9 @@ public void Update () {
 	  // Start_sec is saved but never read here.
 	  DateTime aDate = new DateTime(Intro.Start_year, Intro.Start_mon, Intro.Start_day, Intro.Start_hour, Intro.Start_min, 0);
 	  TimeSpan sDate = bDate - aDate;
-	  // Days, Hours and Minutes are already ints. The Parse of ToString returns the same value.
-	  int day = Int32.Parse(sDate.Days.ToString());
-	  int hour = Int32.Parse(sDate.Hours.ToString());
-	  int min = Int32.Parse(sDate.Minutes.ToString());
+	  int day = sDate.Days;
+	  int hour = sDate.Hours;
+	  int min = sDate.Minutes;
 	   
 	  // Example: 3 days 2 h 5 min gives 3×1440 + 2×60 + 5 = 4445 minutes.
 	  SmokeDayMinute = day*1440+hour*60+min; 

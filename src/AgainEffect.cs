@@ -3,13 +3,13 @@ using System.Collections;
 
 public class AgainEffect : MonoBehaviour 
 {
-	public static bool lh=false;	
+	public static bool AgainParticle_On=false;	
 	
 	
 	/// <summary>
 	/// Stops emission after half of minEnergy, as the shot effect does.
 	/// </summary>
-	public virtual  IEnumerator Paticle_OnF() 
+	public virtual  IEnumerator Particle_OnF() 
 	{
 		yield return new WaitForSeconds(particleEmitter.minEnergy/2);
 		particleEmitter.emit=false;
@@ -17,18 +17,18 @@ public class AgainEffect : MonoBehaviour
 	
 	public virtual void Start()
 	{		
-		lh=false;
+		AgainParticle_On=false;
 		particleEmitter.emit=false;
 	}
 	
 	public virtual void Update () 
 	{
 		// The static flag is cleared at once, so each request fires one burst.
-		if(lh)
+		if(AgainParticle_On)
 		{
-			lh=false;			
+			AgainParticle_On=false;			
 			particleEmitter.emit=true;
-			StartCoroutine(Paticle_OnF());
+			StartCoroutine(Particle_OnF());
 		}
 	}
 	public virtual void Main () {}

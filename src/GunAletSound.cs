@@ -7,7 +7,7 @@ public class GunAletSound : MonoBehaviour {
 	/// Set by iGUICode_Gun every frame while the hit count is in an alert band.
 	/// </summary>
 	[System.NonSerialized]
-	public static bool lo=false;
+	public static bool DangerAletSound=false;
 	/// <summary>
 	/// Set when a round ends and cleared by GameAgain; no alert sounds while it is set.
 	/// </summary>
@@ -20,7 +20,7 @@ public class GunAletSound : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void Start () {
-		lo=false;
+		DangerAletSound=false;
 		GunSoundEndStop=false;
 		AletOn=false;
 	}
@@ -28,12 +28,12 @@ public class GunAletSound : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		// AletOn latches, so the loop starts once when the band begins and stops once when it ends.
-		if(lo && !GunSoundEndStop && !AletOn){
+		if(DangerAletSound && !GunSoundEndStop && !AletOn){
 		AletOn=true;
 		audio.loop=true;
 		audio.clip =GunAletSoundS;
 		audio.Play();
-		}else if((!lo || GunSoundEndStop) && AletOn){
+		}else if((!DangerAletSound || GunSoundEndStop) && AletOn){
 		AletOn=false;
 		audio.Stop();
 		}

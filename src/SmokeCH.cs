@@ -43,7 +43,7 @@ public class SmokeCH : MonoBehaviour {
 			speed=0;
 			
 			SmokeCHSpawn.SmokeCHDead=true;
-			SmokeCH_ShotEffect.DeadPaticle_On=true;
+			SmokeCH_ShotEffect.DeadParticle_On=true;
 			
 			SmokeCHShotMaterial.SmokeShotMaterial=true;
 			

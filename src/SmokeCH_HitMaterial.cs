@@ -27,20 +27,20 @@ public class SmokeCH_HitMaterial : MonoBehaviour {
 		
 		// Damage bands by AttackNum: up to 10 uses MainImg, 11-20 uses Img01, 21-40 Img02, 41-60
 		// Img03, 61-80 Img04, and 81 or more Img05. For example, 35 gives DamageImg02.
-		var tempInt=iGUICode_Attack.AttackNum;
+		var AttackNum=iGUICode_Attack.AttackNum;
 		if(iGUICode_Attack.GameMode){
 		
-		if(tempInt<=10){
+		if(AttackNum<=10){
 		renderer.material.mainTexture=MainImg;		
-		}else if (tempInt>=11 && tempInt<=20){
+		}else if (AttackNum>=11 && AttackNum<=20){
 		renderer.material.mainTexture=DamageImg01;		
-		}else if (tempInt>=21 && tempInt<=40){
+		}else if (AttackNum>=21 && AttackNum<=40){
 		renderer.material.mainTexture=DamageImg02;		
-		}else if (tempInt>=41 && tempInt<=60){
+		}else if (AttackNum>=41 && AttackNum<=60){
 		renderer.material.mainTexture=DamageImg03;		
-		}else if (tempInt>=61 && tempInt<=80){
+		}else if (AttackNum>=61 && AttackNum<=80){
 		renderer.material.mainTexture=DamageImg04;		
-		}else if (tempInt>=81){
+		}else if (AttackNum>=81){
 		renderer.material.mainTexture=DamageImg05;		
 		}
 		

@@ -190,7 +190,7 @@ public class iGUICode_Fail : MonoBehaviour {
 
 		yield return new WaitForSeconds(2);
 
-		AgainEffect.lh = true;
+		AgainEffect.AgainParticle_On = true;
 
 		yield return new WaitForSeconds(5);
 		Application.LoadLevel("Keep");

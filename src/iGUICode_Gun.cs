@@ -210,103 +210,103 @@ public class iGUICode_Gun : MonoBehaviour
 		}
 		else if (HitCountNum >= 101 && HitCountNum <= 200)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 1;
 		}
 		else if (HitCountNum >= 201 && HitCountNum <= 400)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 3;
 		}
 		else if (HitCountNum >= 401 && HitCountNum <= 600)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 1;
 		}
 		else if (HitCountNum >= 601 && HitCountNum <= 900)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 2.5f;
 		}
 		else if (HitCountNum >= 901 && HitCountNum <= 1200)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.8f;
 		}
 		else if (HitCountNum >= 1201 && HitCountNum <= 1500)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 2.5f;
 		}
 		else if (HitCountNum >= 1501 && HitCountNum <= 1900)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.7f;
 		}
 		else if (HitCountNum >= 1901 && HitCountNum <= 2200)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 2f;
 		}
 		else if (HitCountNum >= 2201 && HitCountNum <= 2700)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.6f;
 		}
 		else if (HitCountNum >= 2700 && HitCountNum <= 3000)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 1.5f;
 		}
 		else if (HitCountNum >= 3001 && HitCountNum <= 3600)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.5f;
 		}
 		else if (HitCountNum >= 3601 && HitCountNum <= 4000)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 1.5f;
 		}
 		else if (HitCountNum >= 4001 && HitCountNum <= 5000)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.4f;
 		}
 		else if (HitCountNum >= 5001 && HitCountNum <= 5300)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 1.5f;
 		}
 		else if (HitCountNum >= 5301 && HitCountNum <= 7300)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.4f;
 		}
 		else if (HitCountNum >= 7301 && HitCountNum <= 7600)
 		{
-			GunAletSound.lo = false;
+			GunAletSound.DangerAletSound = false;
 			DangerAlet = false;
 			GunSpawnTime = 1.5f;
 		}
 		else if (HitCountNum >= 7601)
 		{
-			GunAletSound.lo = true;
+			GunAletSound.DangerAletSound = true;
 			DangerAlet = true;
 			GunSpawnTime = 0.3f;
 		}
@@ -506,7 +506,7 @@ public class iGUICode_Gun : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator GameEndResultF()
 	{
-		GunAletSound.lo = false;
+		GunAletSound.DangerAletSound = false;
 		GunAletSound.GunSoundEndStop = true;
 		// The stored high score only ever rises; a lower or equal score leaves it as it was.
 		if (HighScoreNum < HitCountNum)

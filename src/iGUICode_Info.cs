@@ -153,20 +153,20 @@ Intro.ButtonSoundOn = true;
 /// </summary>
 public  void Update (){
  
-        DateTime time1 = DateTime.Now;
+        DateTime now = DateTime.Now;
 
-        DateTime time2 = new DateTime(SrartYear, SrartMonth, StartDay, StartHour, StartMinute, StartSecond);
+        DateTime startTime = new DateTime(SrartYear, SrartMonth, StartDay, StartHour, StartMinute, StartSecond);
 
-        TimeSpan so = time1 - time2; 
+        TimeSpan elapsed = now - startTime; 
 		
-		 int parseday = so.Days;
-        int parsehour = so.Hours;
-		int parseminute = so.Minutes;
-		int parsesecond = so.Seconds;  
+		 int day = elapsed.Days;
+        int hour = elapsed.Hours;
+		int minute = elapsed.Minutes;
+		int second = elapsed.Seconds;  
 		
 		// Whole minutes since quitting; seconds are dropped. For example, 2 days 3 h 15 min gives
 		// 2880 + 180 + 15 = 3075.
-		int counttime = (parseday  * 1440)+(parsehour  * 60) + parseminute;
+		int counttime = (day  * 1440)+(hour  * 60) + minute;
 		// Minutes between cigarettes at the old daily rate. At 20 a day that is 1440 / 20 = 72, so
 		// 3075 minutes gives 3075 / 72 = 42 cigarettes not smoked, after integer division.
 		int countstick = 1440 / (SmokeSticks); 
@@ -176,10 +176,10 @@ public  void Update (){
 	    float sticksmoney = SmokeMoneys / SmokePackStick; 
 		float moneycount = stickcount * sticksmoney;  
 
-					I_Day.label.text = string.Empty + parseday;
-                 I_Hour.label.text = string.Empty + parsehour;
-				I_Min.label.text = string.Empty + parseminute;
-				 I_Sec.label.text = string.Empty + parsesecond;
+					I_Day.label.text = string.Empty + day;
+                 I_Hour.label.text = string.Empty + hour;
+				I_Min.label.text = string.Empty + minute;
+				 I_Sec.label.text = string.Empty + second;
 				I_Stick.label.text = string.Empty + stickcount;
 				I_Money.label.text = string.Empty + moneycount;
 

@@ -494,14 +494,14 @@ public void Update () {
 	  }
 	  
 	  //흡연닷수 계산
-	  DateTime bDate = DateTime.Now;
+	  DateTime now = DateTime.Now;
 	  // Seconds are dropped, so elapsed time is measured from the start of the stored minute.
 	  // Start_sec is saved but never read here.
-	  DateTime aDate = new DateTime(Intro.Start_year, Intro.Start_mon, Intro.Start_day, Intro.Start_hour, Intro.Start_min, 0);
-	  TimeSpan sDate = bDate - aDate;
-	  int day = sDate.Days;
-	  int hour = sDate.Hours;
-	  int min = sDate.Minutes;
+	  DateTime startTime = new DateTime(Intro.Start_year, Intro.Start_mon, Intro.Start_day, Intro.Start_hour, Intro.Start_min, 0);
+	  TimeSpan elapsed = now - startTime;
+	  int day = elapsed.Days;
+	  int hour = elapsed.Hours;
+	  int min = elapsed.Minutes;
 	   
 	  // Example: 3 days 2 h 5 min gives 3×1440 + 2×60 + 5 = 4445 minutes.
 	  SmokeDayMinute = day*1440+hour*60+min; 

@@ -121,9 +121,9 @@ public class iGUICode_TargetDay : MonoBehaviour {
         TagetImg.image = frames[index];
 
         // Runs on its own rate so the two animations can cycle at different speeds.
-        int sent = (int)(Time.time * framesPerSecond2);
-        sent = sent % Conframes.Length;
-        Cong.image = Conframes[sent];
+        int conIndex = (int)(Time.time * framesPerSecond2);
+        conIndex = conIndex % Conframes.Length;
+        Cong.image = Conframes[conIndex];
 
 
     }

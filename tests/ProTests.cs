@@ -146,7 +146,7 @@ public class ProTests {
 				iGUICode_Gun.HitCountNum = hits[i];
 				session.Run("wait 0.02");
 				Assert.Equal(spawn[i], gun.GunSpawnTime);
-				Assert.Equal(i % 2 == 1, GunAletSound.lo);
+				Assert.Equal(i % 2 == 1, GunAletSound.DangerAletSound);
 			}
 			Assert.Equal("alert", gun.DangerAlets.image.name);
 			Assert.True(gun.DangerAlet);

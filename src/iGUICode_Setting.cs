@@ -985,8 +985,8 @@ public IEnumerator Num09_Click(iGUIImage caller){
   Num09.scaleTo(new Vector2(1, 1), 0f, 0.1f, iTweeniGUI.EaseType.linear);
   }   
 /// <summary>
-/// Appends a point the same way as a digit. The field's length cap is the only limit on how many
-/// points go in.
+/// Appends a point the same way as a digit. The price field takes one point at most; in the other
+/// fields the length cap is the only limit.
 /// </summary>
 public IEnumerator NumJum_Click(iGUIImage caller){
   Intro.ButtonSoundOn3 = true;

@@ -78,11 +78,11 @@ public class SmokeCH_Run : MonoBehaviour
 		
 		animation["SmokeCH_Run"].layer=-1;
 		animation["SmokeCH_Run1ev1"].wrapMode=WrapMode.Loop;
-		animation["SmokeCH_Run1ev1"].wrapMode=WrapMode.Loop;
+		animation["SmokeCH_Run1ev2"].wrapMode=WrapMode.Loop;
 		
 		animation["SmokeCH_Run2"].layer=-1;
 		animation["SmokeCH_Run2ev1"].wrapMode=WrapMode.Loop;
-		animation["SmokeCH_Run2ev1"].wrapMode=WrapMode.Loop;
+		animation["SmokeCH_Run2ev2"].wrapMode=WrapMode.Loop;
 		
 		animation.Stop();
 	}

@@ -10,7 +10,7 @@ public class SmokeSetCH : MonoBehaviour
 	public virtual void Update () 
 	{
 		// Either SetCH flag switches to the look clip; when both are false, idle resumes.
-		if((SetCH.RunAniStart)||(SetCH.RunAniStart2))
+		if(SetCH.RunAniStart||SetCH.RunAniStart2)
 		{
 			animation.CrossFade("SmokeCH_SetLook");
 		}

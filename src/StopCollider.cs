@@ -12,7 +12,7 @@ public class StopCollider : MonoBehaviour
 	public virtual void Update () 
 	{
 		// ScaleSet limits the growth to once: +0.2 on x, +0.5 on z.
-		if((iGUICode_Fail.SmokeChAttackNone)&&(ScaleSet==false))
+		if(iGUICode_Fail.SmokeChAttackNone&&(ScaleSet==false))
 		{
 			ScaleSet=true;
 			transform.localScale+=new Vector3(0.2f,0,0.5f);

@@ -43,7 +43,7 @@ public class WomenDamageM : MonoBehaviour
 	public virtual void Update () 
 	{
 		// Damage starts only when none was saved at Start; a saved 1 keeps the damaged texture.
-		if((WomenDamageOn)&&(WomenDamage==0))
+		if(WomenDamageOn&&(WomenDamage==0))
 		{
 			WomenDamageOn=false;
 			StartCoroutine(DamageF());			

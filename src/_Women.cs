@@ -46,7 +46,7 @@ public class _Women : MonoBehaviour
 	{
 		// AniStart blocks new requests until the running UI coroutine ends, about 2 seconds; a
 		// request made meanwhile stays pending in InfoOn.
-		if((InfoOn)&&(AniStart==false))
+		if(InfoOn&&(AniStart==false))
 		{
 			AniStart=true;			
 			InfoOn=false;
